@@ -1,0 +1,6 @@
+namespace Torbetix.ControlShared.RafSolMenuControl
+{
+    internal class Class1
+    {
+    }
+}
