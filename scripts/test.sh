@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds everything, starts what the tests need, runs every test under Mono and Xvfb, stops it all.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/build.sh
+. scripts/env.sh
+cd "$BIN"
+runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+set +e
+xvfb-run -a mono "$runner" Torbetix.Tests.dll -parallel none -noshadow | tee "$BIN/test-output.txt"
+rc=${PIPESTATUS[0]}
+set -e
+# the plain closing line: N passed, N failed
+awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{printf "%d passed, %d failed\n", t-f-e, f+e}' "$BIN/test-output.txt"
+exit $rc
