@@ -194,17 +194,11 @@ namespace DevExpress.XtraEditors
 
     public class TrackBarControl : TrackBar
     {
-        public TrackBarControl() { Properties.Owner = this; }
+        public TrackBarControl() { Properties.Owner = this; ValueChanged += (s, e) => EditValueChanged?.Invoke(this, e); }
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
         public object EditValue { get => Value; set => Value = Convert.ToInt32(value); }
         public event EventHandler EditValueChanged;
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, e);
-        }
     }
 
     public class PictureEdit : PictureBox
