@@ -215,9 +215,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class PanelControl : Panel { }
+    public class PanelControl : Panel, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 
     /// <summary>A drop-down list of Properties.Items; EditValue is the chosen item (or the typed text).</summary>
     public class ComboBoxEdit : ComboBox
@@ -405,8 +405,10 @@ namespace DevExpress.XtraEditors.Popup { internal static class NamespaceMarker {
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
     }
 
