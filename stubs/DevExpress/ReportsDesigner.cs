@@ -45,6 +45,7 @@ namespace DevExpress.XtraReports.UserDesigner
             Report = report;
             list.Items.Clear();
             list.Items.AddRange(report.AllControls().ToArray());
+            list.SelectedItem = report.AllControls().FirstOrDefault(c => !(c is Band));
             report.CreateDocument();
             viewer.DocumentSource = report;
         }
