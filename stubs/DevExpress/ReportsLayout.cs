@@ -1,5 +1,11 @@
 // Stands in for DevExpress XtraReports layout files (XtraReport.LoadLayout/SaveLayout): the stand-in's own
 // plain XML of the page, the bands and their controls. A file of another kind (a real .repx) is ignored.
+// Sizes in report units (Dpi per inch); [field] in a Text is filled from the data row, and a band with a
+// DataMember repeats for each item of that list member, e.g.
+//   <Report Dpi="254" PageWidth="2100" PageHeight="2970" Margins="100,100,100,100">
+//     <Band Type="ReportHeaderBand" HeightF="100"><Control Name="xrHasta" Location="0,0" Size="1900,80" Text="Hasta: [hasta_ad_soyad]" Font="Arial;10;Bold" /></Band>
+//     <Band Type="DetailBand" HeightF="60" DataMember="rapor_ilac_class_list"><Control Location="0,0" Size="1900,60" Text="[urun_adi] x [adet]" /></Band>
+//   </Report>
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
