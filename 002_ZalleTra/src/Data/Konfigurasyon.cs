@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Torbetix.Data.Model;
 using ZalleTra.Model;
 using ZalleTra.Utilities;
 

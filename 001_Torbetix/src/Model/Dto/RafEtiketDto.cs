@@ -1,4 +1,4 @@
-namespace ZalleTra.Model
+namespace Torbetix.Model.Dto
 {
     /// <summary>
     /// Prices and the price date are already-formatted strings. Nothing here formats numbers or

@@ -1,4 +1,4 @@
-namespace ZalleTra.Model
+namespace Torbetix.Data.Model
 {
     /// <summary>
     /// deger stays text whatever tur says; nothing here converts it.

@@ -1,4 +1,4 @@
-namespace ZalleTra.Model
+namespace Torbetix.Model
 {
     /// <summary>
     /// An unset line is not bold, not complete and not toggled, since all three flags start false

@@ -1,4 +1,4 @@
-namespace ZalleTra.Model
+namespace Torbetix.Data.Model
 {
     /// <summary>
     /// Printer and display settings. EczaneAdiGorunsun and HizliMod are bool? so that "not set"
@@ -21,6 +21,12 @@ namespace ZalleTra.Model
         private string _PrinterFisYazici;
         private bool? _EczaneAdiGorunsun;
         private bool? _HizliMod;
+        private string _EczaneGln;
+        private string _EczaneTcKimlik;
+        private string _EczaneEczaneAdi;
+        private string _EczaneEczaciAdi;
+        private string _EczaneTelefon;
+        private int? _EczaneIlKodu;
 
         public int WelvotroKullanim { get => _WelvotroKullanim; set => _WelvotroKullanim = value; }
         public string PrinterEtiketYazici { get => _PrinterEtiketYazici; set => _PrinterEtiketYazici = value; }
@@ -36,5 +42,11 @@ namespace ZalleTra.Model
         public string PrinterFisYazici { get => _PrinterFisYazici; set => _PrinterFisYazici = value; }
         public bool? EczaneAdiGorunsun { get => _EczaneAdiGorunsun; set => _EczaneAdiGorunsun = value; }
         public bool? HizliMod { get => _HizliMod; set => _HizliMod = value; }
+        public string EczaneGln { get => _EczaneGln; set => _EczaneGln = value; }
+        public string EczaneTcKimlik { get => _EczaneTcKimlik; set => _EczaneTcKimlik = value; }
+        public string EczaneEczaneAdi { get => _EczaneEczaneAdi; set => _EczaneEczaneAdi = value; }
+        public string EczaneEczaciAdi { get => _EczaneEczaciAdi; set => _EczaneEczaciAdi = value; }
+        public string EczaneTelefon { get => _EczaneTelefon; set => _EczaneTelefon = value; }
+        public int? EczaneIlKodu { get => _EczaneIlKodu; set => _EczaneIlKodu = value; }
     }
 }
