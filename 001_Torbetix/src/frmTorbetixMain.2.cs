@@ -213,11 +213,11 @@ namespace Torbetix
             var token = Torbetix.Data.Konfigurasyon.GetInstance().Token;
             DozajList.Add(new UrunDozDozajInput()
             {
-                Adet = Convert.ToInt32(nmrcAdetMiktari.Value),
-                Doz = Convert.ToInt32(nmrcDoz.Value),
-                Dozaj = nmrcDozaj.Value.ToString(),
-                Periyot = Convert.ToInt32(nmrcPeriyot.Value),
-                Barkod = txtDozajtxtBarkod.Text,
+                adet = Convert.ToInt32(nmrcAdetMiktari.Value),
+                doz = Convert.ToInt32(nmrcDoz.Value),
+                dozaj = Convert.ToSingle(nmrcDozaj.Value),
+                periyot1 = Convert.ToInt32(nmrcPeriyot.Value),
+                barkod = txtDozajtxtBarkod.Text,
                 IsMissingUsage = _RaftaOlmayanIlaclar.Contains(txtDozajtxtBarkod.Text)
             });
 
