@@ -4,7 +4,6 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using Torbetix.Data.Dto;
-using Torbetix.Data.Medula;
 using Torbetix.Data.Model;
 using Torbetix.Data.Welvotro;
 using Torbetix.Utilities;

@@ -11,7 +11,7 @@ namespace Torbetix.Data.Extension
     /// </summary>
     public static class FileExtension
     {
-        public static string GetReportPath(EtiketTipi etiketTipi)
+        public static string GetReportPath(this EtiketTipi etiketTipi)
         {
             string reportName = etiketTipi.ToCode();
             string binPath = AppDomain.CurrentDomain.BaseDirectory;
@@ -22,7 +22,7 @@ namespace Torbetix.Data.Extension
                 Directory.CreateDirectory(folderPath);
             return Path.Combine(folderPath, reportName + ".repx");
         }
-        public static string GetRowSettingPath(EtiketTipi etiketTipi)
+        public static string GetRowSettingPath(this EtiketTipi etiketTipi)
         {
             string reportName = etiketTipi.ToCode();
             string binPath = AppDomain.CurrentDomain.BaseDirectory;

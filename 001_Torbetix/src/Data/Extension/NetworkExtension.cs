@@ -52,7 +52,7 @@ namespace Torbetix.Data.Extension
         /// Bulunan liste 0 ise ulaşılamadı hatası doner, 1 ise bulunan ip’yi doner.
         /// Birden fazla ise kullanıcı seçsin diye IP’leri içeren bir form gösterilir.
         /// </summary>
-        public static Response<IPAddress> GetTargetIp(IWin32Window owner, string bilgisayarAdi)
+        public static Response<IPAddress> GetTargetIp(this IWin32Window owner, string bilgisayarAdi)
         {
             // Zero matches fail with a message naming the computer, one match is used directly,
             // and only several matches ask the user.
