@@ -17,6 +17,7 @@ using Torbetix.Forms;
 using Torbetix.Model;
 using Torbetix.Model.Dto;
 using Torbetix.Model.Enum;
+using TcpConnection = Torbetix.Connection.TcpConnection;
 
 namespace Torbetix
 {

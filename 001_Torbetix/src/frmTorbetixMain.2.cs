@@ -27,6 +27,7 @@ using Torbetix.Model.Dto;
 using Torbetix.Service;
 using Torbetix.Model.Input;
 using Torbetix.Data.Model.Enum;
+using TcpConnection = Torbetix.Connection.TcpConnection;
 
 namespace Torbetix
 {

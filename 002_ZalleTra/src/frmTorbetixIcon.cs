@@ -25,6 +25,7 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using ZalleTra.TcpConnection;
+using Torbetix.Connection.TcpConnection;
 using Torbetix.Model.Dto;
 
 namespace ZalleTra

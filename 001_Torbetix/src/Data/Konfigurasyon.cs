@@ -74,6 +74,22 @@ namespace Torbetix.Data
         }
 
         /// <summary>
+        /// Writes the cached settings back to TorbetixAyar.ini through the setter.
+        /// </summary>
+        public Response<NoResponse> AyarlariKaydet()
+        {
+            try
+            {
+                TorbetixAyar = TorbetixAyar;
+                return Response<NoResponse>.Success();
+            }
+            catch (Exception ex)
+            {
+                return Response<NoResponse>.Fail(ex.Message);
+            }
+        }
+
+        /// <summary>
         /// The getter loads once and caches the result; every caller gets the same object until the
         /// setter replaces it.
         /// </summary>
