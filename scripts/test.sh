@@ -4,6 +4,9 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/build.sh
 . scripts/env.sh
+bash scripts/pg.sh stop
+bash scripts/pg.sh start
+trap 'bash "$ROOT/scripts/pg.sh" stop' EXIT
 cd "$BIN"
 runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e

@@ -2,5 +2,7 @@
 # Starts ZalleTra with the stand-ins it needs.
 set -euo pipefail
 . "$(dirname "$0")/env.sh"
+# the Welvotro database stand-in, stopped when the program exits (one already running is used as it is)
+if bash "$ROOT/scripts/pg.sh" start; then trap 'bash "$ROOT/scripts/pg.sh" stop' EXIT; fi
 cd "$BIN"
-if [ -n "${DISPLAY:-}" ]; then exec mono ZalleTra.exe "$@"; else exec xvfb-run -a mono ZalleTra.exe "$@"; fi
+if [ -n "${DISPLAY:-}" ]; then mono ZalleTra.exe "$@"; else xvfb-run -a mono ZalleTra.exe "$@"; fi
