@@ -266,7 +266,7 @@ namespace Torbetix.Data.Welvotro
                 var query = Extensions.RaporBaslikSQL(satisId);
 
 
-                var dtRaporBaslik = await WelvotroDataHelper.QueryAsync(query);
+                var dtRaporBaslik = await WelvotroDataHelper.QueryAsync(query, new NpgsqlParameter("satis_id", satisId));
 
                 if (dtRaporBaslik == null || dtRaporBaslik.Rows.Count == 0)
                 {
@@ -481,7 +481,7 @@ namespace Torbetix.Data.Welvotro
             {
                 var raporIlacSql = Extensions.RaporIlacSQL(satisId);
 
-                var dtIlac = await WelvotroDataHelper.QueryAsync(raporIlacSql);
+                var dtIlac = await WelvotroDataHelper.QueryAsync(raporIlacSql, new NpgsqlParameter("satis_id", satisId));
                 if (dtIlac == null || dtIlac.Rows.Count == 0)
                 {
                     return Response<List<DbRaporIlac>>.Fail("İlaç kaydı bulunamadı.");
