@@ -3,6 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/build.sh
+bash scripts/servis.sh start
+trap 'bash "$ROOT/scripts/servis.sh" stop' EXIT
 . scripts/env.sh
 cd "$BIN"
 runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"

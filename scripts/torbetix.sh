@@ -2,5 +2,7 @@
 # Starts Torbetix (arguments are passed on) with the stand-ins it needs.
 set -euo pipefail
 . "$(dirname "$0")/env.sh"
+bash "$ROOT/scripts/servis.sh" start
+trap 'bash "$ROOT/scripts/servis.sh" stop' EXIT
 cd "$BIN"
-if [ -n "${DISPLAY:-}" ]; then exec mono Torbetix.exe "$@"; else exec xvfb-run -a mono Torbetix.exe "$@"; fi
+if [ -n "${DISPLAY:-}" ]; then mono Torbetix.exe "$@"; else xvfb-run -a mono Torbetix.exe "$@"; fi

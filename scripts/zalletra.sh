@@ -2,5 +2,7 @@
 # Starts ZalleTra with the stand-ins it needs.
 set -euo pipefail
 . "$(dirname "$0")/env.sh"
+bash "$ROOT/scripts/servis.sh" start
+trap 'bash "$ROOT/scripts/servis.sh" stop' EXIT
 cd "$BIN"
-if [ -n "${DISPLAY:-}" ]; then exec mono ZalleTra.exe "$@"; else exec xvfb-run -a mono ZalleTra.exe "$@"; fi
+if [ -n "${DISPLAY:-}" ]; then mono ZalleTra.exe "$@"; else xvfb-run -a mono ZalleTra.exe "$@"; fi

@@ -46,7 +46,7 @@ namespace Torbetix
             string weblink = System.IO.Path.GetFullPath(System.IO.Path.Combine(path, @".."));
 
 
-            var client = new RestClient("https://labelapi.example//");
+            var client = new RestClient(Utilities.ServisAyar.Adres("ETIKETAPI", "https://labelapi.example//"));
             var request = new RestRequest("api/EtiketVersion/GetEtiketVersionController", Method.POST);
             request.AddHeader("Content-type", "application/json; charset=utf-8");
             request.AddHeader("Authorization", _token);
@@ -65,7 +65,7 @@ namespace Torbetix
             string weblink = System.IO.Path.GetFullPath(System.IO.Path.Combine(path, @".."));
 
 
-            var client = new RestClient("https://labelapi.example//");
+            var client = new RestClient(Utilities.ServisAyar.Adres("ETIKETAPI", "https://labelapi.example//"));
             var request = new RestRequest("api/EtiketGuncellemeExe/GetEtiketVersionController", Method.POST);
             request.AddHeader("Content-type", "application/json; charset=utf-8");
             request.AddHeader("Authorization", _token);
@@ -79,7 +79,7 @@ namespace Torbetix
         }
         public static async void OnlineEtiket(pEtiketonline log)
         {
-            var client = new RestClient("https://labelapi.example//");
+            var client = new RestClient(Utilities.ServisAyar.Adres("ETIKETAPI", "https://labelapi.example//"));
             var request = new RestRequest("api/EtiketOnline/OnlineEtiketEkle", Method.POST);
             request.AddHeader("Content-type", "application/json; charset=utf-8");
             request.AddHeader("Authorization", _token);
@@ -91,7 +91,7 @@ namespace Torbetix
         }
         public static async void DownloaderEtiket(pEtiketonline log)
         {
-            var client = new RestClient("https://labelapi.example//");
+            var client = new RestClient(Utilities.ServisAyar.Adres("ETIKETAPI", "https://labelapi.example//"));
             var request = new RestRequest("api/EtiketDownloaderUpdate/OnlineEtiketDownloaderUpdate", Method.POST);
             request.AddHeader("Content-type", "application/json; charset=utf-8");
             request.AddHeader("Authorization", _token);

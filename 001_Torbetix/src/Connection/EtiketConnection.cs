@@ -13,7 +13,7 @@ namespace Torbetix.Connection
 
         public EtiketConnection(string token)
         {
-            _url = "https://graphql.labelservice.example/graphql";
+            _url = Utilities.ServisAyar.Adres("ETIKETSERVIS", "https://graphql.labelservice.example/graphql");
             try
             {
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;

@@ -35,7 +35,7 @@ namespace Torbetix.Service
             }
         }
 
-        private const string url = "https://stockapi.pharmacy.example";
+        private static readonly string url = Utilities.ServisAyar.Adres("STOCKAPI", "https://stockapi.pharmacy.example");
         
         public async Task<Response<TorbetixVersionDto>> GetTorbetixVersion()
         {
