@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Torbetix.Data;
@@ -236,6 +237,31 @@ namespace Torbetix.Service
             catch (Exception ex)
             {
                 return Response<NoResponse>.Fail(ex.Message);
+            }
+        }
+
+        public async Task<Response<UrunDto>> ByBarkodUrunGetir(string barkod, CancellationToken? cancellationToken)
+        {
+            try
+            {
+                using (var http = new HttpClient())
+                {
+                    http.BaseAddress = new Uri(url);
+                    var json = JsonConvert.SerializeObject(new { Barkod = barkod });
+                    using (var c = new StringContent(json, System.Text.Encoding.UTF8, "application/json"))
+                    {
+                        var r = await http.PostAsync("/api/Torbetix/ByBarkodUrunGetir", c, cancellationToken ?? CancellationToken.None);
+                        var resContent = await r.Content.ReadAsStringAsync();
+                        var apiResponse = JsonConvert.DeserializeObject<ApiResponse<UrunDto>>(resContent);
+                        if (apiResponse.status != 200)
+                            return Response<UrunDto>.Fail(apiResponse.aciklama);
+                        return Response<UrunDto>.Success(apiResponse.data);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return Response<UrunDto>.Fail(ex.Message);
             }
         }
 
