@@ -20,7 +20,7 @@
 // request property names ignore case. "ApiResponse" = {"status":200|400|404,"aciklama":"...","data":...}.
 // Stock API:
 //   POST /api/Torbetix/TorbetixVersion   {GlnNo,VersionNo,BilgisayarAdi,IlKodu}
-//        -> ApiResponse data {VersionNo,GuncellemeVar,ZipUrl,Files:[{fn,ft:1,fs}]} (the files under guncelleme/)
+//        -> ApiResponse data {VersionNo,ZipUrl,Files:[{fn,ft:1,fs}]} (the files under guncelleme/)
 //   GET  /api/Torbetix/TorbetixZip/NAME.zip  -> the zip of the files under guncelleme/
 //   POST /api/Torbetix/AddTorbetixError  {GlnNo,ErrorLocation,ErrorDescription} -> ApiResponse data {VersionNo}; kept in hatalar.jsonl
 //   POST /api/Torbetix/AddTorbetixEczane {GlnNo,TcKimlik,EczaneAdi,EczaciAdi,Telefon,IlKodu,WelvotroKullanim}
@@ -129,7 +129,7 @@ namespace Servis
             switch (yol)
             {
                 case "/api/torbetix/torbetixversion":
-                    return Api(200, "", Surum(adres, Al(i, "VersionNo")));
+                    return Api(200, "", Surum(adres));
                 case "/api/torbetix/addtorbetixerror":
                     if (Al(i, "ErrorDescription") == "") return Api(400, "Hata açıklaması boş");
                     Sakla("hatalar", i);
@@ -262,12 +262,12 @@ namespace Servis
 
         static bool Eski(string surum) => !Version.TryParse(surum, out var v) || v < Version.Parse((string)veri["versiyon"]);
 
-        static object Surum(string adres, string istenen)
+        static object Surum(string adres)
         {
             string gun = Path.Combine(kok, "guncelleme");
             var dosyalar = Directory.GetFiles(gun, "*", SearchOption.AllDirectories).OrderBy(f => f)
                 .Select(f => new { fn = f.Substring(gun.Length + 1).Replace('\\', '/'), ft = 1, fs = new FileInfo(f).Length });
-            return new { VersionNo = (string)veri["versiyon"], GuncellemeVar = Eski(istenen), ZipUrl = adres + "/api/Torbetix/TorbetixZip/Torbetix_" + veri["versiyon"] + ".zip", Files = dosyalar };
+            return new { VersionNo = (string)veri["versiyon"], ZipUrl = adres + "/api/Torbetix/TorbetixZip/Torbetix_" + veri["versiyon"] + ".zip", Files = dosyalar };
         }
 
         static byte[] Zip()

@@ -36,7 +36,7 @@ namespace Torbetix.Service
             }
         }
 
-        private static readonly string url = Utilities.ServisAyar.Adres("STOCKAPI", "https://stockapi.pharmacy.example");
+        private static string url => Utilities.ServisAyar.Adres("STOCKAPI", "https://stockapi.pharmacy.example");
         
         public async Task<Response<TorbetixVersionDto>> GetTorbetixVersion()
         {

@@ -15,7 +15,7 @@ namespace Torbetix.Data.TebRp
     /// </summary>
     public class TebRpDataProvider : IDataProvider
     {
-        private static readonly string url = Utilities.ServisAyar.Adres("STOCKAPI", "https://stockapi.pharmacy.example");
+        private static string url => Utilities.ServisAyar.Adres("STOCKAPI", "https://stockapi.pharmacy.example");
 
         private async Task<Response<T>> Getir<T>(string yol, object istek) where T : class
         {
