@@ -3,6 +3,9 @@
 set -euo pipefail
 . "$(dirname "$0")/env.sh"
 # the Welvotro database stand-in, stopped when the program exits (one already running is used as it is)
-if bash "$ROOT/scripts/pg.sh" start; then trap 'bash "$ROOT/scripts/pg.sh" stop' EXIT; fi
+stop=""
+if bash "$ROOT/scripts/pg.sh" start; then stop='bash "$ROOT/scripts/pg.sh" stop;'; fi
+bash "$ROOT/scripts/servis.sh" start
+trap "$stop"' bash "$ROOT/scripts/servis.sh" stop' EXIT
 cd "$BIN"
 if [ -n "${DISPLAY:-}" ]; then mono ZalleTra.exe "$@"; else xvfb-run -a mono ZalleTra.exe "$@"; fi
