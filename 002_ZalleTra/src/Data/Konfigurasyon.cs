@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using ZalleTra.Model;
-using ZalleTra.Utilities;
+using Torbetix.Utilities;
 
 namespace ZalleTra.Data
 {

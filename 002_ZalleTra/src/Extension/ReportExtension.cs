@@ -1,7 +1,8 @@
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using System.Drawing;
-using ZalleTra.Dto;
+using Torbetix.Model;
+using Torbetix.Model.Enum;
 using E = ZalleTra.Dto.Enum;
 
 namespace ZalleTra.Extension
@@ -52,17 +53,17 @@ namespace ZalleTra.Extension
             // Only the nine valign/align pairs are mapped; any other pair leaves the label's
             // current alignment as it is.
             if (etiket.txtValign == ValignType.Top && etiket.txtAlign == AlignType.Left) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            else if (etiket.txtValign == ValignType.Middle && etiket.txtAlign == AlignType.Left) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            else if (etiket.txtValign == ValignType.Center && etiket.txtAlign == AlignType.Left) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             else if (etiket.txtValign == ValignType.Bottom && etiket.txtAlign == AlignType.Left) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
 
             // Center
             else if (etiket.txtValign == ValignType.Top && etiket.txtAlign == AlignType.Middle) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            else if (etiket.txtValign == ValignType.Middle && etiket.txtAlign == AlignType.Middle) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            else if (etiket.txtValign == ValignType.Center && etiket.txtAlign == AlignType.Middle) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             else if (etiket.txtValign == ValignType.Bottom && etiket.txtAlign == AlignType.Middle) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
 
             // Right
             else if (etiket.txtValign == ValignType.Top && etiket.txtAlign == AlignType.Right) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopRight;
-            else if (etiket.txtValign == ValignType.Middle && etiket.txtAlign == AlignType.Right) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            else if (etiket.txtValign == ValignType.Center && etiket.txtAlign == AlignType.Right) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             else if (etiket.txtValign == ValignType.Bottom && etiket.txtAlign == AlignType.Right) label.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
 
 
