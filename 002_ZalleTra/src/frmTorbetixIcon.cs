@@ -11,6 +11,8 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Torbetix.Data;
+using EtiketBilgisi = Torbetix.Model.EtiketBilgisi;
 using ZalleTra.Data;
 using ZalleTra.Dto;
 using ZalleTra.Model;
