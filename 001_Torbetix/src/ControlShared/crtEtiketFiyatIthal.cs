@@ -67,6 +67,10 @@ namespace Torbetix.ControlShared
             {
                 btn.Click += btnSolMenu_Click;
             }
+            // The copy count is stepped by 1, starting from 1, as on the other cards.
+            var adetKontrol = new Torbetix.Data.SharedEvents.SayiArttirAzalt(txtAdet, 1m, 1m);
+            btnAdetArti.Click += (s, e) => adetKontrol.Arttir();
+            btnAdetEksi.Click += (s, e) => adetKontrol.Azalt();
         }
 
         /// <summary>

@@ -33,9 +33,9 @@ namespace Torbetix.EtiketSablon
         /// </summary>
         private DevExpress.XtraReports.UI.XRLabel xrBir;
         /// <summary>
-        /// XtraReports üzerinde oluşturulan raporda bulunan xrDorlSol bileşeni
+        /// XtraReports üzerinde oluşturulan raporda bulunan xrDortSol bileşeni
         /// </summary>
-        private DevExpress.XtraReports.UI.XRLabel xrDorlSol;
+        private DevExpress.XtraReports.UI.XRLabel xrDortSol;
         /// <summary>
         /// XtraReports üzerinde oluşturulan raporda bulunan xrIki bileşeni
         /// </summary>
@@ -91,7 +91,7 @@ namespace Torbetix.EtiketSablon
             this.xrBir = new DevExpress.XtraReports.UI.XRLabel();
             this.xrIki = new DevExpress.XtraReports.UI.XRLabel();
             this.xrUc = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrDorlSol = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrDortSol = new DevExpress.XtraReports.UI.XRLabel();
             this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
             this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
@@ -100,7 +100,7 @@ namespace Torbetix.EtiketSablon
             this.xrBir,
             this.xrIki,
             this.xrUc,
-            this.xrDorlSol});
+            this.xrDortSol});
             this.Detail.Dpi = 254F;
             this.Detail.HeightF = 392F;
             this.Detail.Name = "Detail";
@@ -181,26 +181,26 @@ namespace Torbetix.EtiketSablon
             this.xrUc.StylePriority.UsePadding = false;
             this.xrUc.Text = "xrUc";
             // 
-            // xrDorlSol
+            // xrDortSol
             // 
-            this.xrDorlSol.BackColor = Color.Transparent;
-            this.xrDorlSol.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xrDorlSol.CanGrow = false;
-            this.xrDorlSol.Dpi = 254F;
-            this.xrDorlSol.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Bold);
-            this.xrDorlSol.ForeColor = Color.Black;
-            this.xrDorlSol.LocationFloat = new DevExpress.Utils.PointFloat(10F, 336F);
-            this.xrDorlSol.Name = "xrDorlSol";
-            this.xrDorlSol.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 5, 5, 254F);
-            this.xrDorlSol.SizeF = new System.Drawing.SizeF(290F, 56F);
-            this.xrDorlSol.StylePriority.UseBackColor = false;
-            this.xrDorlSol.StylePriority.UseBorders = false;
-            this.xrDorlSol.StylePriority.UseFont = false;
-            this.xrDorlSol.StylePriority.UseForeColor = false;
-            this.xrDorlSol.StylePriority.UsePadding = false;
-            this.xrDorlSol.StylePriority.UseTextAlignment = false;
-            this.xrDorlSol.Text = "xrDorlSol";
-            this.xrDorlSol.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomJustify;
+            this.xrDortSol.BackColor = Color.Transparent;
+            this.xrDortSol.Borders = DevExpress.XtraPrinting.BorderSide.All;
+            this.xrDortSol.CanGrow = false;
+            this.xrDortSol.Dpi = 254F;
+            this.xrDortSol.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Bold);
+            this.xrDortSol.ForeColor = Color.Black;
+            this.xrDortSol.LocationFloat = new DevExpress.Utils.PointFloat(10F, 336F);
+            this.xrDortSol.Name = "xrDortSol";
+            this.xrDortSol.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 5, 5, 254F);
+            this.xrDortSol.SizeF = new System.Drawing.SizeF(290F, 56F);
+            this.xrDortSol.StylePriority.UseBackColor = false;
+            this.xrDortSol.StylePriority.UseBorders = false;
+            this.xrDortSol.StylePriority.UseFont = false;
+            this.xrDortSol.StylePriority.UseForeColor = false;
+            this.xrDortSol.StylePriority.UsePadding = false;
+            this.xrDortSol.StylePriority.UseTextAlignment = false;
+            this.xrDortSol.Text = "xrDortSol";
+            this.xrDortSol.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomJustify;
             // 
             // TopMargin
             // 

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
-using ZalleTra.Dto;
-using ZalleTra.Extension;
+using Torbetix.Model;
+using Torbetix.Data.Extension;
 
-namespace ZalleTra.EtiketSablon.RafEtiket
+namespace Torbetix.EtiketSablon
 {
     public class rptEtiketRaf0 : XtraReport
     {
