@@ -234,9 +234,8 @@ namespace Torbetix.ControlShared
         {
             if (sender is not MemoEdit memo) return;
 
-            // Alti marks "memo not found"; a memo mapped under Alti is therefore never written
-            // back.
-            EmSatirBolum satir = EmSatirBolum.Alti;
+            // null marks "memo not found" (Alti is 0 and a real row of the cost label).
+            EmSatirBolum? satir = null;
             foreach (var kv in SatirTextMap)
             {
                 if (ReferenceEquals(kv.Value, memo))
@@ -246,7 +245,7 @@ namespace Torbetix.ControlShared
                 }
             }
             // Memos outside the map or without a settings row change nothing.
-            if (satir == EmSatirBolum.Alti) return;
+            if (satir == null) return;
 
             var tmp = _etiketBilgisi.Satirlar.FirstOrDefault(q => q.rowName == satir);
             if (tmp == null) return;
