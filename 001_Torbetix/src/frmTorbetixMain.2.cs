@@ -221,9 +221,8 @@ namespace Torbetix
                 IsMissingUsage = _RaftaOlmayanIlaclar.Contains(txtDozajtxtBarkod.Text)
             });
 
-            // The label request runs on a pool thread and is not awaited, so the click returns at
-            // once and any failure inside it does not reach this handler.
-            var t0 =  Task.Run(() => GetEtiket.EtiketVerisiGetir(DozajList, token));
+            // The label flow asks for the label rows and adds the cards, as the barcode path does.
+            HandleEtiketAkisi(DozajList);
 
         }
         private void btnAyarlariKaydet_Click_1(object sender, EventArgs e)

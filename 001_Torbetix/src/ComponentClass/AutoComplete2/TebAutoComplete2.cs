@@ -70,16 +70,7 @@ namespace Torbetix.ComponentClass.AutoComplete2
         /// </summary>
         public string Bir_Barkodu_Al(string barkodlar)
         {
-            barkodlar = barkodlar.Trim(new char[] { '{', '}' });
-
-            StringBuilder parca = new StringBuilder();
-
-            for (int i = 0; i < barkodlar.Length; i++)
-            {
-                if (barkodlar[i] == ',') return parca.ToString();
-                else parca.Append(barkodlar[i]);
-            }
-            return parca.ToString();
+            return barkodlar.Bir_Barkodu_Al();
         }
 
         public void BindSource(object source)
