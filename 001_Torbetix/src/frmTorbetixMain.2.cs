@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 
 using Torbetix.Connection;
 using Torbetix.Data;
-using Torbetix.Query;
 using Torbetix.Data.Model;
 using Torbetix.ControlShared;
 using Torbetix.Model;
@@ -21,12 +20,9 @@ using Torbetix.Data.Helpers;
 using Torbetix.Data.Extension;
 using Torbetix.Data.SharedEvents;
 using Torbetix.Data.Dto;
-using Torbetix.Data.Api;
 using Torbetix.Data.Dto.Enum;
 using Torbetix.Model.Dto;
 using Torbetix.Service;
-using Torbetix.Model.Input;
-using Torbetix.Data.Model.Enum;
 
 namespace Torbetix
 {

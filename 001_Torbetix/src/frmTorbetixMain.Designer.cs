@@ -182,13 +182,13 @@ namespace Torbetix
             this.labelControl1.Location = new System.Drawing.Point(10, 14);
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.TabIndex = 0;
-            this.labelControl1.Text = "Barkod :";
+            this.labelControl1.Text = "Ürün Barkodu :";
             // 
             // urunAutoComplete
             // 
-            this.urunAutoComplete.Location = new System.Drawing.Point(80, 10);
+            this.urunAutoComplete.Location = new System.Drawing.Point(100, 10);
             this.urunAutoComplete.Name = "urunAutoComplete";
-            this.urunAutoComplete.Size = new System.Drawing.Size(320, 22);
+            this.urunAutoComplete.Size = new System.Drawing.Size(300, 22);
             this.urunAutoComplete.TabIndex = 1;
             this.urunAutoComplete.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.urunAutoComplete_KeyPress);
             // 

@@ -12,7 +12,6 @@ using Torbetix.Bll;
 using Torbetix.Data;
 using Torbetix.Data.Welvotro;
 using Torbetix.PrintUtility;
-using Torbetix.Reports;
 using Torbetix.Model;
 using Torbetix.Data.Model;
 using Torbetix.Api.Models;
@@ -21,7 +20,6 @@ using Torbetix.Api.Config;
 using System.Globalization;
 using ThreadPrinter;
 using Torbetix.Properties;
-using Torbetix.Data.API;
 using Torbetix.EtiketUserControl;
 using Torbetix.Forms;
 
