@@ -129,11 +129,11 @@ namespace Torbetix
         {
             return new UrunDozDozajInput()
             {
-                Adet = Convert.ToInt32(nmrcAdetMiktari.Value),
-                Doz = Convert.ToInt32(nmrcDoz.Value),
-                Dozaj = nmrcDozaj.Value.ToString(),
-                Periyot = Convert.ToInt32(nmrcPeriyot.Value),
-                Barkod = barkod,
+                adet = Convert.ToInt32(nmrcAdetMiktari.Value),
+                doz = Convert.ToInt32(nmrcDoz.Value),
+                dozaj = Convert.ToSingle(nmrcDozaj.Value),
+                periyot1 = Convert.ToInt32(nmrcPeriyot.Value),
+                barkod = barkod,
                 urun_adi = urunAdi,
                 IsMissingUsage = _RaftaOlmayanIlaclar.Contains(barkod)
             };
