@@ -279,3 +279,9 @@ namespace DevExpress.XtraReports.UI
         }
     }
 }
+
+namespace DevExpress.XtraReports.Extensions
+{
+    // PrintOperation imports this namespace and uses nothing from it.
+    internal static class NamespaceMarker { }
+}
