@@ -62,7 +62,8 @@ namespace Torbetix
             txtEczaneAdi.Text = myAyar.EczaneEczaneAdi;
             txtEczaciAdi.Text = myAyar.EczaneEczaciAdi;
             txtEczaciTelefon.Text = myAyar.EczaneTelefon;
-            cmbCity.EditValue = myAyar.EczaneIlKodu;
+            // 0 is the "not saved" default; the list then shows no province.
+            cmbCity.EditValue = myAyar.EczaneIlKodu > 0 ? (object)myAyar.EczaneIlKodu : null;
             swchHizliMod.IsOn = myAyar.HizliMod == true;
             swchEczaneAdi.IsOn = myAyar.EczaneAdiGorunsun == true;
             swchLogMode.IsOn = myAyar.LogMode == "OPEN";
