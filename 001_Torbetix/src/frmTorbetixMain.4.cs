@@ -27,6 +27,9 @@ namespace Torbetix
         private decimal _cloudDoz;
         // The inputs of the last label flow, shown again when the cloud switch changes.
         private List<UrunDozDozajInput> _currentInputList = new List<UrunDozDozajInput>();
+        // The programs started by killAndStartExe. Under Mono every program bears mono's name, so
+        // a search by name alone does not find them.
+        private static readonly Dictionary<string, Process> _baslatilanlar = new Dictionary<string, Process>();
 
         public frmTorbetixMain()
         {
@@ -85,10 +88,13 @@ namespace Torbetix
                 {
                     foreach (var process in Process.GetProcessesByName(exeName))
                         process.Kill();
+                    Process baslatilan;
+                    if (_baslatilanlar.TryGetValue(exeName, out baslatilan) && !baslatilan.HasExited)
+                        baslatilan.Kill();
                 }
                 else
                 {
-                    Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName + ".exe"));
+                    _baslatilanlar[exeName] = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName + ".exe"));
                 }
             }
             catch (Exception ex)
