@@ -275,7 +275,7 @@ namespace Torbetix.Data
             set 
             {
                 string appPath = AppDomain.CurrentDomain.BaseDirectory;
-                IniFile iniTorbetixAyar = new IniFile(appPath + "TorbetixAyar.ini");
+                IniFile iniTorbetixAyar = new IniFile(Path.Combine(appPath, "TorbetixAyar.ini"));
                 //yazıcı ayarları
                 iniTorbetixAyar.IniWriteValue("PRINTER", "ETIKETYAZICI", value.PrinterEtiketYazici);
                 iniTorbetixAyar.IniWriteValue("PRINTER", "ETIKETBOYUTU", value.PrinterEtiketBoyutu);
