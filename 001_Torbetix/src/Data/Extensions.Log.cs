@@ -22,7 +22,7 @@ namespace Torbetix.Data
                     Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) + "-.log");
                 _logger = new LoggerConfiguration().WriteTo.File(dosya, rollingInterval: RollingInterval.Day, shared: true).CreateLogger();
             }
-            _logger.Information("{Yer} {Mesaj}", yer, message);
+            _logger.Information("{Yer} {Mesaj}", yer ?? "", message);
         }
     }
 }
