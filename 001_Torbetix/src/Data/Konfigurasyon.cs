@@ -38,8 +38,7 @@ namespace Torbetix.Data
 
 
         /// <summary>
-        /// Generated once from the GLN and cached while non-empty. It reads the field, not the
-        /// property, so TorbetixAyar must have been read or set first. Saving new settings does not
+        /// Generated once from the GLN and cached while non-empty. Saving new settings does not
         /// clear it.
         /// </summary>
         public String Token
@@ -48,7 +47,7 @@ namespace Torbetix.Data
             {
                 if (_token == "" || _token == null)
                 {
-                    string gln = _torbetixAyar.EczaneGln;
+                    string gln = TorbetixAyar.EczaneGln;
                     MedulaTokenGenerateLibrary medulaServis = new MedulaTokenGenerateLibrary(gln, "", "");
                     _token = medulaServis._Token;
                 }
@@ -66,7 +65,7 @@ namespace Torbetix.Data
             get
             {
                 if (_etiketFooter == "" || _etiketFooter == null)
-                    _etiketFooter = _torbetixAyar.EczaneEczaneAdi + "/" + _torbetixAyar.EczaneTelefon;
+                    _etiketFooter = TorbetixAyar.EczaneEczaneAdi + "/" + TorbetixAyar.EczaneTelefon;
 
                 return _etiketFooter;
             }
