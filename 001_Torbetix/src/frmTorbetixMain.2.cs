@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 
 using Torbetix.Connection;
 using Torbetix.Data;
-using Torbetix.Query;
 using Torbetix.Data.Model;
 using Torbetix.ControlShared;
 using Torbetix.Model;
@@ -21,12 +20,9 @@ using Torbetix.Data.Helpers;
 using Torbetix.Data.Extension;
 using Torbetix.Data.SharedEvents;
 using Torbetix.Data.Dto;
-using Torbetix.Data.Api;
 using Torbetix.Data.Dto.Enum;
 using Torbetix.Model.Dto;
 using Torbetix.Service;
-using Torbetix.Model.Input;
-using Torbetix.Data.Model.Enum;
 using TcpConnection = Torbetix.Connection.TcpConnection;
 
 namespace Torbetix
@@ -222,9 +218,8 @@ namespace Torbetix
                 IsMissingUsage = _RaftaOlmayanIlaclar.Contains(txtDozajtxtBarkod.Text)
             });
 
-            // The label request runs on a pool thread and is not awaited, so the click returns at
-            // once and any failure inside it does not reach this handler.
-            var t0 =  Task.Run(() => GetEtiket.EtiketVerisiGetir(DozajList, token));
+            // The label flow asks for the label rows and adds the cards, as the barcode path does.
+            HandleEtiketAkisi(DozajList);
 
         }
         private void btnAyarlariKaydet_Click_1(object sender, EventArgs e)
