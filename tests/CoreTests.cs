@@ -63,11 +63,15 @@ namespace Torbetix.Tests
             var tipler = (EtiketTipi[])System.Enum.GetValues(typeof(EtiketTipi));
             Assert.Equal(tipler.Length, tipler.Select(t => t.ToCode()).Distinct().Count());
 
-            // The reports name their labels "xr" + the row.
-            var etiketler = new[] { "xrBir", "xrBirSol", "xrBirSag", "xrIki", "xrIkiSol", "xrIkiSag", "xrUc", "xrUcSol", "xrUcSag",
-                "xrDort", "xrDortSol", "xrDortSag", "xrBes", "xrAlti", "xrYedi", "xrSekiz", "xrDokuz" };
-            var satirlar = (EmSatirBolum[])System.Enum.GetValues(typeof(EmSatirBolum));
-            Assert.Equal(etiketler.OrderBy(x => x), satirlar.Select(r => "xr" + r.ToStr()).OrderBy(x => x));
+            // Each report has a label "xr" + row for every row of its label type's default template.
+            foreach (var tip in tipler)
+            {
+                var etiket = new EtiketBilgisi(tip);
+                etiket.Satirlar.AddRange(DefaultEtiketSablon.getEtiketSablon(tip));
+                var rapor = PrintOperation.GetReportByEtiketBilgi(etiket).Data;
+                foreach (var satir in etiket.Satirlar)
+                    Assert.True(rapor.FindControl("xr" + satir.rowName.ToStr(), true) != null, tip + ": xr" + satir.rowName.ToStr());
+            }
         }
 
         [Fact]
