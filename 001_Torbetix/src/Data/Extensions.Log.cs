@@ -9,8 +9,8 @@ namespace Torbetix.Data
         private static ILogger _logger;
 
         /// <summary>
-        /// Appends the message and where it came from to the program's log file in Log\ beside the
-        /// exe, while the LOGMODE setting is OPEN.
+        /// Appends the message and where it came from to the program's daily log file beside the exe
+        /// (Torbetix-yyyyMMdd.log), while the LOGMODE setting is OPEN.
         /// </summary>
         public static void WriteLog(this string message, string yer = null)
         {
@@ -18,7 +18,7 @@ namespace Torbetix.Data
                 return;
             if (_logger == null)
             {
-                string dosya = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log",
+                string dosya = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                     Path.GetFileNameWithoutExtension(AppDomain.CurrentDomain.FriendlyName) + "-.log");
                 _logger = new LoggerConfiguration().WriteTo.File(dosya, rollingInterval: RollingInterval.Day, shared: true).CreateLogger();
             }
