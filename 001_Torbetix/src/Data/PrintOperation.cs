@@ -49,7 +49,7 @@ namespace Torbetix.Data
                     barkod = x.barkod,
                     adet = Convert.ToInt32(x.adet == "" ? "0" : x.adet),
                     doz = Convert.ToInt32(x.doz == "" ? "0" : x.doz),
-                    dozaj = Convert.ToInt32(x.dozaj == "" ? "0" : x.dozaj),
+                    dozaj = Convert.ToSingle(x.dozaj == "" ? "0" : x.dozaj),
                     periyot1 = Convert.ToInt32(x.periyot_1 == "" ? "0" : x.periyot_1),
                     periyot2 = Convert.ToInt32(x.periyot_2 == "" ? "0" : x.periyot_2),
                     urun_adi = x.urun_adi,
