@@ -29,7 +29,7 @@ namespace Torbetix.Tests
         private IDataProvider Welvotro1()
         {
             YeniAyar("[BAGLANTI]\r\nWELVOTRO=1\r\n[ECZANE]\r\nECZANEGLN=8680001234567\r\nILKODU=6\r\n");
-            return WelvotroDataProvider.Instance;
+            return DataProviderFactory.Current;
         }
 
         [Fact]
