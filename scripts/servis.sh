@@ -6,6 +6,7 @@ set -euo pipefail
 dir="$BIN/Servis"
 case "${1:-start}" in
 start)
+  bash "$0" stop
   port="$(python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0));print(s.getsockname()[1])')"
   mono "$dir/Servis.exe" "$port" >"$dir/servis.log" 2>&1 &
   echo $! >"$dir/servis.pid"
@@ -13,7 +14,7 @@ start)
   a="http://127.0.0.1:$port"
   ini="$BIN/Ayarlar.ini"; touch "$ini"
   # drop an earlier [SERVIS] section, keep the others
-  awk '/^\[/{s=($0=="[SERVIS]")} !s' "$ini" >"$ini.tmp"
+  awk '/^\[/{s=($0~/^\[SERVIS\]/)} !s' "$ini" >"$ini.tmp"
   printf '[SERVIS]\nSTOCKAPI=%s\nETIKETSERVIS=%s/graphql\nETIKETAPI=%s/\nBACKEND=%s\nYAZDIRMA=%s\n' "$a" "$a" "$a" "$a" "$a" >>"$ini.tmp"
   mv "$ini.tmp" "$ini"
   echo "servis: $a (pid $(cat "$dir/servis.pid"))"
