@@ -4,7 +4,6 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using Torbetix.Data.Dto;
-using Torbetix.Data.Medula;
 using Torbetix.Data.Model;
 using Torbetix.Data.Welvotro;
 using Torbetix.Utilities;
@@ -72,6 +71,22 @@ namespace Torbetix.Data
                 return _etiketFooter;
             }
 
+        }
+
+        /// <summary>
+        /// Writes the cached settings back to TorbetixAyar.ini through the setter.
+        /// </summary>
+        public Response<NoResponse> AyarlariKaydet()
+        {
+            try
+            {
+                TorbetixAyar = TorbetixAyar;
+                return Response<NoResponse>.Success();
+            }
+            catch (Exception ex)
+            {
+                return Response<NoResponse>.Fail(ex.Message);
+            }
         }
 
         /// <summary>
