@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Torbetix.Data.Model;
 using ZalleTra.Model;
-using ZalleTra.Utilities;
+using Torbetix.Utilities;
 
 namespace ZalleTra.Data
 {
