@@ -29,6 +29,7 @@ using System.Runtime.Remoting.Channels.Tcp;
 using ZalleTra.TcpConnection;
 using Torbetix.Connection.TcpConnection;
 using Torbetix.Model.Dto;
+using Torbetix.Data.Model;
 
 namespace ZalleTra
 {
@@ -643,9 +644,9 @@ namespace ZalleTra
                 var baglantisekli = torbetixAyar.BaglantiEtiketYazici;
                 if (baglantisekli.Equals("Yazıcı Bilgisayarı", StringComparison.OrdinalIgnoreCase) || baglantisekli.Equals("Yazici Bilgisayari", StringComparison.OrdinalIgnoreCase))
                 {
-                    TcpConnection.TcpAyar.Baglanti = torbetixAyar.BaglantiEtiketYazici;
-                    TcpConnection.TcpAyar.ServerIp = torbetixAyar.UzakIpEtiketYazici;
-                    TcpConnection.TcpAyar.Yazici = torbetixAyar.PrinterEtiketYazici;
+                    TcpAyar.Baglanti = torbetixAyar.BaglantiEtiketYazici;
+                    TcpAyar.ServerIp = torbetixAyar.UzakIpEtiketYazici;
+                    TcpAyar.Yazici = torbetixAyar.PrinterEtiketYazici;
                     ServerStarter();
                 }
             }

@@ -6,7 +6,7 @@ namespace ZalleTra.Tasarimlar
     using System.ComponentModel;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using ZalleTra.Model;
+    using Torbetix.Model.Dto;
 
     /// <summary>
     /// Price shelf label on the rows of Torbetix's price cards: Bir product name, Iki price,
