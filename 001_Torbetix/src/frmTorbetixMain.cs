@@ -18,7 +18,6 @@ using Torbetix.Api.Models;
 using Torbetix.Api.Services;
 using Torbetix.Api.Config;
 using System.Globalization;
-using ThreadPrinter;
 using Torbetix.Properties;
 using Torbetix.EtiketUserControl;
 using Torbetix.Forms;

@@ -118,3 +118,18 @@ INSERT INTO medula.medula_ilac_ms VALUES
 INSERT INTO medula.medula_recete_tani_ms VALUES
   (7001, 'J06.9', 'Akut üst solunum yolu enfeksiyonu'), (7001, 'J06.9 ', 'Akut üst solunum yolu enfeksiyonu'),
   (7001, 'R50.9', 'Ateş'), (7001, '', 'Tanısız satır');
+
+-- prepared (cloud) prescription labels: prescriptions put up for distribution, their products, and
+-- each printed label (WelvotroDataProvider.getHazirlananRecete / logEtiketBasilan)
+CREATE TABLE etiket.hazirlanan_recete_ms (recete_no bigint PRIMARY KEY, im_ex_recete_key text, recete_ek_label text, recete_farkli text,
+  giris_zamani timestamp NOT NULL);
+CREATE TABLE etiket.hazirlanan_recete_urun_ms (recete_no bigint REFERENCES etiket.hazirlanan_recete_ms, barkod text NOT NULL, etiket_tarih1 text);
+CREATE TABLE etiket.etiket_basilan_ms (etiket_basilan_id bigserial PRIMARY KEY, recete_no bigint NOT NULL, barkod text, aciklama text,
+  basim_zamani timestamp NOT NULL DEFAULT now());
+INSERT INTO etiket.hazirlanan_recete_ms VALUES
+  (40001, 'IMX-40001', 'Sabah', '', '2026-12-01 09:00:00'),
+  (40002, 'IMX-40002', 'Sabah - Akşam', '', '2026-12-12 08:30:00'),
+  (40003, 'IMX-40003', 'Tok karnına', 'FARKLI', '2026-12-12 08:45:00');
+INSERT INTO etiket.hazirlanan_recete_urun_ms VALUES
+  (40001, '8699546090115', 'ET-0115-A'), (40002, '8699546090115', 'ET-0115-B'), (40002, '8699514090321', 'ET-0321'),
+  (40003, '8699522091358', 'ET-1358');

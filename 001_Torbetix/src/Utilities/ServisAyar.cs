@@ -8,7 +8,7 @@ namespace Torbetix.Utilities
     {
         public static string Adres(string anahtar, string adres)
         {
-            IniFile INI = new IniFile(System.AppDomain.CurrentDomain.BaseDirectory + "Ayarlar.ini");
+            IniFile INI = new IniFile(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.ini"));
             string ayar = INI.IniReadValue("SERVIS", anahtar);
             return ayar != "" ? ayar : adres;
         }

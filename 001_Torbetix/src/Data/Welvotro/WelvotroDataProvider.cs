@@ -579,6 +579,58 @@ namespace Torbetix.Data.Welvotro
         }
 
        
+        /// <summary>
+        /// The latest prepared prescription that holds the product; receteNo stays 0 when there is none.
+        /// </summary>
+        public async Task<Response<Torbetix.Model.HazirlananEtiketBilgisi>> getHazirlananRecete(string barkod)
+        {
+            try
+            {
+                var dt = await WelvotroDataHelper.QueryAsync(
+                    "select r.recete_no, r.im_ex_recete_key, r.recete_ek_label, r.recete_farkli, r.giris_zamani, u.etiket_tarih1 " +
+                    "from etiket.hazirlanan_recete_ms r join etiket.hazirlanan_recete_urun_ms u on u.recete_no = r.recete_no " +
+                    "where u.barkod = :barkod order by r.giris_zamani desc limit 1",
+                    new NpgsqlParameter("barkod", barkod));
 
+                var etiket = new Torbetix.Model.HazirlananEtiketBilgisi();
+                etiket.recete.urun.barkod = barkod;
+                if (dt.Rows.Count > 0)
+                {
+                    var r = dt.Rows[0];
+                    etiket.recete.receteNo = r.Field<long>("recete_no");
+                    etiket.recete.imExReceteKey = r.Field<string>("im_ex_recete_key");
+                    etiket.recete.receteEkLabel = r.Field<string>("recete_ek_label");
+                    etiket.recete.receteFarkli = r.Field<string>("recete_farkli");
+                    etiket.recete.urun.etikettarih1 = r.Field<string>("etiket_tarih1");
+                    etiket.recete.dagitim.giriszamani = r.Field<DateTime>("giris_zamani");
+                }
+                return Response<Torbetix.Model.HazirlananEtiketBilgisi>.Success(etiket);
+            }
+            catch (Exception err)
+            {
+                return Response<Torbetix.Model.HazirlananEtiketBilgisi>.Fail(err.Message);
+            }
+        }
+
+        /// <summary>
+        /// Records that the prepared label of the prescription was printed.
+        /// </summary>
+        public async Task<Response<NoResponse>> logEtiketBasilan(Torbetix.Model.HazirlananEtiketBilgisi etiket, string aciklama)
+        {
+            try
+            {
+                await WelvotroDataHelper.QueryAsync(
+                    "insert into etiket.etiket_basilan_ms (recete_no, barkod, aciklama) values (:recete_no, :barkod, :aciklama)",
+                    new NpgsqlParameter("recete_no", etiket.recete.receteNo),
+                    new NpgsqlParameter("barkod", (object)etiket.recete.urun.barkod ?? DBNull.Value),
+                    new NpgsqlParameter("aciklama", (object)aciklama ?? DBNull.Value));
+                return Response<NoResponse>.Success();
+            }
+            catch (Exception err)
+            {
+                err.Message.WriteLog(nameof(logEtiketBasilan));
+                return Response<NoResponse>.Fail(err.Message);
+            }
+        }
     }
 }
