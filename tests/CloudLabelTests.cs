@@ -77,17 +77,17 @@ namespace Torbetix.Tests
         [Fact]
         public void PrintsTheCheckedCardsWithAPrescriptionUnderProductionKeys()
         {
-            var form = Pencere("8680001234567", "8699546090115|PAROL 500 MG 20 TABLET", "8699522091358|AUGMENTIN BID 1000 MG 10 FILM TABLET",
-                "8699514090321|İBUFEN 200 MG 30 FILM TABLET", "8680001000017|STERIL GAZLI BEZ 10 ADET");
+            var form = Pencere("8680001234567", "8699536090121|PARASETAMOL 500 MG 20 TABLET", "8699514010025|AMOKSISILIN 1000 MG 14 FILM TABLET",
+                "8699828750017|SALBUTAMOL 100 MCG INHALER", "8699546090115|PAROL 500 MG 20 TABLET");
             var kartlar = Kartlar(form);
-            kartlar[0].memoUrunAdi.Text = "PAROL 500 MG (sabah)";
+            kartlar[0].memoUrunAdi.Text = "PARASETAMOL 500 MG (sabah)";
             kartlar[2].onayIsaret.Checked = false;
             long son = SonLog();
             Kontrol<Button>(form, "btnTabReceteTumunuYazdir").PerformClick();
 
             var basilan = Basilanlar(2);
-            Assert.Equal(new[] { "PAROL 500 MG (sabah)", "AUGMENTIN BID 1000 MG 10 FILM TABLET" }, basilan.Select(b => (string)b["PrintData"]["urunAdi"]));
-            Assert.Equal(new[] { "Reçete No: 40002", "Sabah - Akşam", "Ürün Kodu: ET-0115-B", "Tarih: 2026-12-12", "Anahtar: IMX-40002" },
+            Assert.Equal(new[] { "PARASETAMOL 500 MG (sabah)", "AMOKSISILIN 1000 MG 14 FILM TABLET" }, basilan.Select(b => (string)b["PrintData"]["urunAdi"]));
+            Assert.Equal(new[] { "Reçete No: 40002", "Sabah - Akşam", "Ürün Kodu: ET-0121-B", "Tarih: 2026-12-12", "Anahtar: IMX-40002" },
                 basilan[0]["PrintData"]["satirlar"].ToObject<string[]>());
             Assert.Equal(new long[] { 40002, 40003 }, Loglananlar(son));
         }
@@ -95,7 +95,7 @@ namespace Torbetix.Tests
         [Fact]
         public void SendsTheLabelWhenTheBackendRefusesTheLabelParameters()
         {
-            var form = Pencere("8680000000000", "8699522091358|AUGMENTIN BID 1000 MG 10 FILM TABLET");
+            var form = Pencere("8680000000000", "8699514010025|AMOKSISILIN 1000 MG 14 FILM TABLET");
             Kontrol<Button>(form, "btnTabReceteTumunuYazdir").PerformClick();
 
             var basilan = Basilanlar(1);

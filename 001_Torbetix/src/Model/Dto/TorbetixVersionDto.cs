@@ -1,9 +1,14 @@
+using System.Collections.Generic;
+
 namespace Torbetix.Model.Dto
 {
     /// <summary>
-    /// Payload of the stock API's replies; nothing reads its content.
+    /// The stock API's answer to a version check: the program files to check and the zip that
+    /// updates them.
     /// </summary>
     public class TorbetixVersionDto
     {
+        public List<TorbetixFileDto> Files { get; set; }
+        public string ZipUrl { get; set; }
     }
 }
