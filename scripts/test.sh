@@ -9,7 +9,9 @@ bash scripts/servis.sh start
 bash scripts/pg.sh stop
 bash scripts/pg.sh start
 cd "$BIN"
-runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# the runner runs from bin/ like the programs, so Application.StartupPath is the exe folder
+cp "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')"/xunit.runner.console/2.9.3/tools/net48/* "$BIN/"
+runner="$BIN/xunit.console.exe"
 set +e
 xvfb-run -a mono "$runner" Torbetix.Tests.dll -parallel none -noshadow | tee "$BIN/test-output.txt"
 rc=${PIPESTATUS[0]}
