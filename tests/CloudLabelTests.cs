@@ -28,6 +28,8 @@ namespace Torbetix.Tests
         readonly string eskiAyar = File.Exists(AyarIni) ? File.ReadAllText(AyarIni) : null;
         readonly List<string> onceki = Directory.Exists(Yazdirilan) ? Directory.GetFiles(Yazdirilan).ToList() : new List<string>();
 
+        public CloudLabelTests() { UiThread.Bagla(); }
+
         public void Dispose()
         {
             foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Close();

@@ -35,7 +35,7 @@ namespace Torbetix.Tests
 
         public LabelTests()
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            UiThread.Bagla();
             Environment.SetEnvironmentVariable("DX_PRINT_DIR", cikti);
             foreach (EtiketTipi tip in Enum.GetValues(typeof(EtiketTipi))) PrintOperation.ResetReportSetting(tip);
             ayar.PrintMode = "";

@@ -37,7 +37,7 @@ namespace Torbetix.Tests
 
         public MainFormTests()
         {
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            UiThread.Bagla();
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
             Environment.SetEnvironmentVariable("DX_PRINT_DIR", cikti);
             kapatici.Tick += (s, e) =>
@@ -124,20 +124,21 @@ namespace Torbetix.Tests
         {
             var main = typeof(frmTorbetixMain).Assembly.GetType("Torbetix.Program").GetMethod("Main", Her);
             var acilan = new List<string>();
+            var sure = Stopwatch.StartNew();
             var sonlandirici = new System.Windows.Forms.Timer { Interval = 200 };
             sonlandirici.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmTorbetixMain || f is frmPopup);
-                if (form is frmPopup && Al<FlowLayoutPanel>(form, "flowLayoutMedulaIlac").Controls.Count < 2) return;
+                if (form is frmPopup && Al<FlowLayoutPanel>(form, "flowLayoutMedulaIlac").Controls.Count < 2 && sure.ElapsedMilliseconds < 30000) return;
                 if (form == null) return;
-                acilan.Add(form.GetType().Name + (form is frmPopup ? " " + Al<FlowLayoutPanel>(form, "flowLayoutMedulaHesap").Controls.Count : ""));
+                acilan.Add(form.GetType().Name + (form is frmPopup ? " " + Al<FlowLayoutPanel>(form, "flowLayoutMedulaHesap").Controls.Count + " " + Al<FlowLayoutPanel>(form, "flowLayoutMedulaIlac").Controls.Count : ""));
                 form.Close();
             };
             sonlandirici.Start();
             main.Invoke(null, new object[] { new string[0] });
             main.Invoke(null, new object[] { ZalleTraArgumanlari });
             sonlandirici.Dispose();
-            Assert.Equal(new[] { "frmTorbetixMain", "frmPopup 1" }, acilan);
+            Assert.Equal(new[] { "frmTorbetixMain", "frmPopup 1 2" }, acilan);
         }
 
         [Fact]
@@ -296,7 +297,7 @@ namespace Torbetix.Tests
             dinleyici.Start();
             int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
             dinleyici.Stop();
-            new IniFile(Bin + "Ayarlar.ini").IniWriteValue("SOKET", "PORT", port.ToString());
+            new IniFile(Path.Combine(Bin, "Ayarlar.ini")).IniWriteValue("SOKET", "PORT", port.ToString());
             string json = "{\"MedulaMaliyet\":{\"ReceteNo\":\"3X9K1\",\"hastaAd\":\"AYŞE\",\"hastaSoyad\":\"KAYA\",\"rec_kat_pay\":5.10}," +
                 "\"MedulaIlac\":[{\"barkod\":\"8699536090121\",\"urun_adi\":\"PARASETAMOL\",\"adet\":1,\"doz\":1,\"dozaj\":1,\"periyot1\":3,\"periyot2\":1,\"ilac_bitis_tarihi\":\"01.02.2027\"}]}";
             Func<Task<string>> gonder = () => Task.Run(() => new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString("http://127.0.0.1:" + port + "/", json));

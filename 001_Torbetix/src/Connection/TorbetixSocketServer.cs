@@ -30,7 +30,7 @@ namespace Torbetix.Connection
         {
             if (_listener != null) return true;
             int port;
-            if (!int.TryParse(new IniFile(AppDomain.CurrentDomain.BaseDirectory + "Ayarlar.ini").IniReadValue("SOKET", "PORT"), out port))
+            if (!int.TryParse(new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.ini")).IniReadValue("SOKET", "PORT"), out port))
                 port = Port;
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
