@@ -211,7 +211,7 @@ namespace Torbetix.Tests
         }
 
         [Fact]
-        public void DesignResetDropsTheSavedStyleAndLayout()
+        public void DesignResetDropsTheSavedStyle()
         {
             var bilgi = new EtiketBilgisi(EtiketTipi.FiyatEtiketYerli);
             bilgi.Satirlar = PrintOperation.getEtiketAyar(bilgi.EtiketTipi).Data;
