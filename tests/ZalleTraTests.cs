@@ -8,8 +8,13 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Torbetix.Connection.TcpConnection;
+using Torbetix.Data;
+using Torbetix.Data.Extension;
+using Torbetix.Model;
+using Torbetix.Model.Enum;
 using Xunit;
 
 namespace Torbetix.Tests
@@ -116,6 +121,28 @@ namespace Torbetix.Tests
             }
             using (new YaziciPc(string.Format(YaziciPcAyar, "0")))
                 Assert.True(Dinliyor());
+        }
+
+        [Fact]
+        public async Task LabelListPrintedByTorbetixInClientModeIsPrintedOnThePrinterPc()
+        {
+            var ayar = Konfigurasyon.GetInstance().TorbetixAyar;
+            string baglanti = TcpAyar.Baglanti, ip = ayar.UzakIpEtiketYazici;
+            using (var pc = new YaziciPc(string.Format(YaziciPcAyar, "0")))
+                try
+                {
+                    TcpAyar.Baglanti = "İstemci Bilgisayarı";
+                    ayar.UzakIpEtiketYazici = "127.0.0.1";
+                    var raf = new EtiketBilgisi(EtiketTipi.Raf0Etiket) { Satirlar = DefaultEtiketSablon.getEtiketSablon(EtiketTipi.Raf0Etiket), Adet = 2 };
+                    var sonuc = await PrintOperation.Print(new List<EtiketBilgisi> { raf });
+                    Assert.True(sonuc.Status, sonuc.Aciklama);
+                    Assert.Equal(new[] { 1, 1 }, pc.Isler(2));
+                }
+                finally
+                {
+                    TcpAyar.Baglanti = baglanti;
+                    ayar.UzakIpEtiketYazici = ip;
+                }
         }
 
         [Fact]
