@@ -40,8 +40,7 @@ namespace Torbetix.Tests
                 Directory.CreateDirectory(Dir);
                 foreach (var f in Directory.GetFiles(Bin).Where(f => Regex.IsMatch(f, @"\.(dll|exe|so|config)$")))
                     File.Copy(f, Path.Combine(Dir, Path.GetFileName(f)));
-                if (ayar != null)
-                    File.WriteAllText(Path.Combine(Dir, "TorbetixAyar.ini"), ayar);
+                File.WriteAllText(Path.Combine(Dir, "TorbetixAyar.ini"), ayar);
                 var si = new ProcessStartInfo("mono", "ZalleTra.exe") { WorkingDirectory = Dir, UseShellExecute = false };
                 si.EnvironmentVariables["DX_PRINT_DIR"] = Path.Combine(Dir, "printed");
                 program = Process.Start(si);
