@@ -249,7 +249,8 @@ namespace Torbetix.Tests
         {
             ayar.Delay = 30;
             var sw = Stopwatch.StartNew();
-            Assert.True(Sonuc(PrintOperation.Print(HerTip(2))).Status);
+            // Run off the form thread: the pauses' continuations need no message loop then.
+            Assert.True(Sonuc(System.Threading.Tasks.Task.Run(() => PrintOperation.Print(HerTip(2)))).Status);
             Assert.True(sw.ElapsedMilliseconds >= 11 * 2 * 30);
             Assert.Equal(22, Basilan().Count);
             Assert.Equal(22, Is(Basilan()));
