@@ -1,12 +1,13 @@
 #!/usr/bin/env bash
 # Starts (start) or stops (stop) the web service stand-in (stubs/Servis) on a free 127.0.0.1 port in
 # the background, and points the programs at it: Ayarlar.ini in bin/, section [SERVIS].
+# start exits 3 while one it started is still running (that one stays).
 set -euo pipefail
 . "$(dirname "$0")/env.sh"
 dir="$BIN/Servis"
 case "${1:-start}" in
 start)
-  bash "$0" stop
+  if [ -f "$dir/servis.pid" ] && kill -0 "$(cat "$dir/servis.pid")" 2>/dev/null; then echo "servis already running" >&2; exit 3; fi
   port="$(python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0));print(s.getsockname()[1])')"
   mono "$dir/Servis.exe" "$port" >"$dir/servis.log" 2>&1 &
   echo $! >"$dir/servis.pid"

@@ -5,6 +5,7 @@ cd "$(dirname "$0")/.."
 bash scripts/build.sh
 . scripts/env.sh
 trap 'bash "$ROOT/scripts/pg.sh" stop; bash "$ROOT/scripts/servis.sh" stop' EXIT
+bash scripts/servis.sh stop
 bash scripts/servis.sh start
 bash scripts/pg.sh stop
 bash scripts/pg.sh start
