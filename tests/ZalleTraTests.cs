@@ -8,8 +8,13 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Torbetix.Connection.TcpConnection;
+using Torbetix.Data;
+using Torbetix.Data.Extension;
+using Torbetix.Model;
+using Torbetix.Model.Enum;
 using Xunit;
 
 namespace Torbetix.Tests
@@ -35,8 +40,7 @@ namespace Torbetix.Tests
                 Directory.CreateDirectory(Dir);
                 foreach (var f in Directory.GetFiles(Bin).Where(f => Regex.IsMatch(f, @"\.(dll|exe|so|config)$")))
                     File.Copy(f, Path.Combine(Dir, Path.GetFileName(f)));
-                if (ayar != null)
-                    File.WriteAllText(Path.Combine(Dir, "TorbetixAyar.ini"), ayar);
+                File.WriteAllText(Path.Combine(Dir, "TorbetixAyar.ini"), ayar);
                 var si = new ProcessStartInfo("mono", "ZalleTra.exe") { WorkingDirectory = Dir, UseShellExecute = false };
                 si.EnvironmentVariables["DX_PRINT_DIR"] = Path.Combine(Dir, "printed");
                 program = Process.Start(si);
@@ -116,6 +120,28 @@ namespace Torbetix.Tests
             }
             using (new YaziciPc(string.Format(YaziciPcAyar, "0")))
                 Assert.True(Dinliyor());
+        }
+
+        [Fact]
+        public async Task LabelListPrintedByTorbetixInClientModeIsPrintedOnThePrinterPc()
+        {
+            var ayar = Konfigurasyon.GetInstance().TorbetixAyar;
+            string baglanti = TcpAyar.Baglanti, ip = ayar.UzakIpEtiketYazici;
+            using (var pc = new YaziciPc(string.Format(YaziciPcAyar, "0")))
+                try
+                {
+                    TcpAyar.Baglanti = "İstemci Bilgisayarı";
+                    ayar.UzakIpEtiketYazici = "127.0.0.1";
+                    var raf = new EtiketBilgisi(EtiketTipi.Raf0Etiket) { Satirlar = DefaultEtiketSablon.getEtiketSablon(EtiketTipi.Raf0Etiket), Adet = 2 };
+                    var sonuc = await PrintOperation.Print(new List<EtiketBilgisi> { raf });
+                    Assert.True(sonuc.Status, sonuc.Aciklama);
+                    Assert.Equal(new[] { 1, 1 }, pc.Isler(2));
+                }
+                finally
+                {
+                    TcpAyar.Baglanti = baglanti;
+                    ayar.UzakIpEtiketYazici = ip;
+                }
         }
 
         [Fact]
