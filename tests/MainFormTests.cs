@@ -137,8 +137,10 @@ namespace Torbetix.Tests
             sonlandirici.Start();
             main.Invoke(null, new object[] { new string[0] });
             main.Invoke(null, new object[] { ZalleTraArgumanlari });
+            // The same blocks tagged SagTikMedula: their cost block is read only by that type.
+            main.Invoke(null, new object[] { ZalleTraArgumanlari.Select(a => a.Replace("[Medula&", "[SagTikMedula&")).ToArray() });
             sonlandirici.Dispose();
-            Assert.Equal(new[] { "frmTorbetixMain", "frmPopup 1 2" }, acilan);
+            Assert.Equal(new[] { "frmTorbetixMain", "frmPopup 1 2", "frmPopup 1 2" }, acilan);
         }
 
         [Fact]
