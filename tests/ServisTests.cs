@@ -28,18 +28,18 @@ namespace Torbetix.Tests
         static ServisTests()
         {
             // The runner's domain has no entry assembly (in the program it is Torbetix.exe), and
-            // GetTorbetixVersion reads its version: running an empty exe once gives the domain one.
-            string exe = Path.Combine(Path.GetTempPath(), "BosProgram.exe");
+            // GetTorbetixVersion reads its version: running an empty exe beside it once gives the domain one.
+            if (Assembly.GetEntryAssembly() != null) return;
+            string exe = Path.Combine(bin, "BosProgram.exe");
             new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = exe }, "class P { static void Main() { } }");
-            if (Assembly.GetEntryAssembly() == null) AppDomain.CurrentDomain.ExecuteAssembly(exe);
+            AppDomain.CurrentDomain.ExecuteAssembly(exe);
         }
 
-        // awaits may come back on a WinForms message loop (a form made on this thread installs one)
-        static void Bekle(Task t)
-        {
-            while (!t.IsCompleted) { Application.DoEvents(); Thread.Sleep(10); }
-            t.GetAwaiter().GetResult();
-        }
+        // Mono posts every WinForms continuation to the thread that first made such a context, so
+        // the clients' awaits here resume on the pool instead (a form made here installs one again)
+        public ServisTests() { SynchronizationContext.SetSynchronizationContext(null); }
+
+        static void Bekle(Task t) => t.GetAwaiter().GetResult();
 
         static T Bekle<T>(Task<T> t) { Bekle((Task)t); return t.Result; }
 
@@ -107,6 +107,7 @@ namespace Torbetix.Tests
             File.Delete(Path.Combine(bin, "temp", "BeniOku.txt"));
             using (var form = new frmTorbetixGuncelle())
             {
+                SynchronizationContext.SetSynchronizationContext(null);
                 Bekle(form.GuncellemeYap());
                 Assert.Equal(new[] { "BeniOku.txt" }, ((ListBox)form.Controls["lstDosyalar"]).Items.Cast<string>());
                 Assert.StartsWith("Torbetix 1.0.1.0", File.ReadAllText(Path.Combine(bin, "temp", "BeniOku.txt")));
