@@ -11,7 +11,7 @@ start)
   port="$(python3 -c 'import socket;s=socket.socket();s.bind(("127.0.0.1",0));print(s.getsockname()[1])')"
   mono "$dir/Servis.exe" "$port" >"$dir/servis.log" 2>&1 &
   echo $! >"$dir/servis.pid"
-  for _ in $(seq 50); do curl -s -o /dev/null "http://127.0.0.1:$port/" && break; sleep 0.2; done
+  for _ in $(seq 50); do (echo >"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
   a="http://127.0.0.1:$port"
   ini="$BIN/Ayarlar.ini"; touch "$ini"
   # drop an earlier [SERVIS] section, keep the others
