@@ -68,6 +68,7 @@ namespace Servis
     internal static class Program
     {
         static readonly CultureInfo tr = new CultureInfo("tr-TR");
+        static readonly Encoding utf8 = new UTF8Encoding(false);
         static readonly object kilit = new object();
         static string kok, kayit;
         static JObject veri;
@@ -211,7 +212,7 @@ namespace Servis
                 case "/api/uretim/createuretimkey":
                     {
                         string key = "UK" + Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
-                        File.WriteAllText(Path.Combine(kayit, "uretim", key + ".json"), i.ToString(), Encoding.UTF8);
+                        File.WriteAllText(Path.Combine(kayit, "uretim", key + ".json"), i.ToString(), utf8);
                         return Arka(true, "", key);
                     }
                 case "/api/print":
@@ -257,7 +258,7 @@ namespace Servis
         {
             o["_zaman"] = DateTime.Now.ToString("s");
             lock (kilit)
-                File.AppendAllText(Path.Combine(kayit, ad + ".jsonl"), o.ToString(Formatting.None) + "\n", Encoding.UTF8);
+                File.AppendAllText(Path.Combine(kayit, ad + ".jsonl"), o.ToString(Formatting.None) + "\n", utf8);
         }
 
         static bool Eski(string surum) => !Version.TryParse(surum, out var v) || v < Version.Parse((string)veri["versiyon"]);
