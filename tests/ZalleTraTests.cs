@@ -123,7 +123,7 @@ namespace Torbetix.Tests
         }
 
         [Fact]
-        public async Task LabelListPrintedByTorbetixInClientModeIsPrintedOnThePrinterPc()
+        public void LabelListPrintedByTorbetixInClientModeIsPrintedOnThePrinterPc()
         {
             var ayar = Konfigurasyon.GetInstance().TorbetixAyar;
             string baglanti = TcpAyar.Baglanti, ip = ayar.UzakIpEtiketYazici;
@@ -133,7 +133,7 @@ namespace Torbetix.Tests
                     TcpAyar.Baglanti = "İstemci Bilgisayarı";
                     ayar.UzakIpEtiketYazici = "127.0.0.1";
                     var raf = new EtiketBilgisi(EtiketTipi.Raf0Etiket) { Satirlar = DefaultEtiketSablon.getEtiketSablon(EtiketTipi.Raf0Etiket), Adet = 2 };
-                    var sonuc = await PrintOperation.Print(new List<EtiketBilgisi> { raf });
+                    var sonuc = Task.Run(() => PrintOperation.Print(new List<EtiketBilgisi> { raf })).Result;
                     Assert.True(sonuc.Status, sonuc.Aciklama);
                     Assert.Equal(new[] { 1, 1 }, pc.Isler(2));
                 }
