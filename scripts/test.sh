@@ -13,10 +13,15 @@ cd "$BIN"
 # the runner runs from bin/ like the programs, so Application.StartupPath is the exe folder
 cp "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')"/xunit.runner.console/2.9.3/tools/net48/* "$BIN/"
 runner="$BIN/xunit.console.exe"
-set +e
-xvfb-run -a mono "$runner" Torbetix.Tests.dll -parallel none -noshadow | tee "$BIN/test-output.txt"
-rc=${PIPESTATUS[0]}
-set -e
+# each test class runs in a process and on a display of its own: the settings are loaded once per
+# process, and Mono's WinForms keeps one X connection per process
+rc=0
+: > "$BIN/test-output.txt"
+for f in "$ROOT"/tests/*Tests.cs; do
+  c="Torbetix.Tests.$(basename "$f" .cs)"
+  xvfb-run -a mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt"
+  [ "${PIPESTATUS[0]}" = 0 ] || rc=1
+done
 # the plain closing line: N passed, N failed
-awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t=$(i+1);if($i=="Failed:")f=$(i+1);if($i=="Errors:")e=$(i+1)}} END{printf "%d passed, %d failed\n", t-f-e, f+e}' "$BIN/test-output.txt"
+awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t+=$(i+1);if($i=="Failed:")f+=$(i+1);if($i=="Errors:")e+=$(i+1)}} END{printf "%d passed, %d failed\n", t-f-e, f+e}' "$BIN/test-output.txt"
 exit $rc
