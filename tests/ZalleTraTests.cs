@@ -34,6 +34,7 @@ namespace Torbetix.Tests
         {
             public readonly string Dir = Path.Combine(Path.GetTempPath(), "zalletra-" + Guid.NewGuid().ToString("N"));
             readonly Process program;
+            readonly FileStream kilit = Port2121();
 
             public YaziciPc(string ayar)
             {
@@ -65,7 +66,31 @@ namespace Torbetix.Tests
                 if (!program.HasExited) program.Kill();
                 program.WaitForExit();
                 Directory.Delete(Dir, true);
+                kilit.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The port is fixed, so test runs of other folders on this machine take turns: the lock
+        /// file holds its owner's pid and goes when closed (or when that process is gone).
+        /// </summary>
+        static FileStream Port2121()
+        {
+            string yol = Path.Combine(Path.GetTempPath(), "zalletra-2121.lock");
+            for (var son = DateTime.Now.AddMinutes(5); ; Thread.Sleep(200))
+                try
+                {
+                    var fs = new FileStream(yol, FileMode.CreateNew, FileAccess.Write, FileShare.Read, 16, FileOptions.DeleteOnClose);
+                    var pid = System.Text.Encoding.ASCII.GetBytes(Process.GetCurrentProcess().Id.ToString());
+                    fs.Write(pid, 0, pid.Length);
+                    fs.Flush();
+                    return fs;
+                }
+                catch (IOException) when (DateTime.Now < son)
+                {
+                    try { if (!Directory.Exists("/proc/" + File.ReadAllText(yol))) File.Delete(yol); }
+                    catch (IOException) { }
+                }
         }
 
         static bool Dinliyor()
@@ -84,6 +109,21 @@ namespace Torbetix.Tests
         {
             TcpAyar.ClientStarter("127.0.0.1");
             Assert.True(TcpAyar.ClienSendNotify(json).Status);
+        }
+
+        /// <summary>Running Torbetix.exe processes of this folder: pid and the arguments after the exe.</summary>
+        static Dictionary<int, string[]> Torbetixler()
+        {
+            var sonuc = new Dictionary<int, string[]>();
+            foreach (var d in Directory.GetDirectories("/proc").Where(d => Regex.IsMatch(Path.GetFileName(d), @"^\d+$")))
+                try
+                {
+                    var arg = File.ReadAllText(Path.Combine(d, "cmdline")).Split('\0');
+                    int i = Array.FindIndex(arg, a => a.StartsWith(Bin) && a.EndsWith("Torbetix.exe"));
+                    if (i >= 0) sonuc[int.Parse(Path.GetFileName(d))] = arg.Skip(i + 1).Where(a => a != "").ToArray();
+                }
+                catch (IOException) { }
+            return sonuc;
         }
 
         static object Alan(object o, string ad) => o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -116,7 +156,7 @@ namespace Torbetix.Tests
             {
                 var icon = (Bitmap)((Panel)Alan(form, "panel1")).BackgroundImage;
                 Assert.Equal(Color.FromArgb(255, 215, 0).ToArgb(), icon.GetPixel(1, 1).ToArgb());
-                Assert.False(Dinliyor());
+                Assert.Empty(System.Runtime.Remoting.RemotingConfiguration.GetRegisteredWellKnownServiceTypes());
             }
             using (new YaziciPc(string.Format(YaziciPcAyar, "0")))
                 Assert.True(Dinliyor());
@@ -196,6 +236,34 @@ namespace Torbetix.Tests
                 Assert.Equal(new[] { 3 }, pc.Isler(1));
                 Gonder(etiketToplam);
                 Assert.Equal(new[] { 2 }, pc.Isler(1));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickWithoutMedulaWindowStartsTorbetixWithoutArguments()
+        {
+            string bos = Path.Combine(Path.GetTempPath(), "medula-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bos);
+            Environment.SetEnvironmentVariable("MEDULA_HTML_DIR", bos);
+            // Started as an exe, ZalleTra's base directory ends with a separator, and it appends
+            // "\\Torbetix.exe"; the test runner's base directory does not.
+            var kurulum = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            kurulum.ApplicationBase = Bin.TrimEnd('/') + "/";
+            var once = Torbetixler().Keys.ToList();
+            try
+            {
+                using (var form = AyarsizForm())
+                    Cagir(form, "panel1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 30, 30, 0));
+                Bekle(() => Torbetixler().Keys.Except(once).Any(), 10);
+                var yeni = Torbetixler().Where(p => !once.Contains(p.Key)).ToList();
+                foreach (var p in yeni) Process.GetProcessById(p.Key).Kill();
+                Assert.Single(yeni);
+                Assert.Empty(yeni[0].Value);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MEDULA_HTML_DIR", null);
+                Directory.Delete(bos);
             }
         }
     }
