@@ -295,11 +295,7 @@ namespace Torbetix.Tests
         [Fact]
         public void SocketServerOpensThePopupForTheExtensionsJsonUntilTheWindowCloses()
         {
-            var dinleyici = new TcpListener(IPAddress.Loopback, 0);
-            dinleyici.Start();
-            int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
-            dinleyici.Stop();
-            new IniFile(Path.Combine(Bin, "Ayarlar.ini")).IniWriteValue("SOKET", "PORT", port.ToString());
+            int port = Torbetix.Connection.TorbetixSocketServer.Port;
             string json = "{\"MedulaMaliyet\":{\"ReceteNo\":\"3X9K1\",\"hastaAd\":\"AYŞE\",\"hastaSoyad\":\"KAYA\",\"rec_kat_pay\":5.10}," +
                 "\"MedulaIlac\":[{\"barkod\":\"8699536090121\",\"urun_adi\":\"PARASETAMOL\",\"adet\":1,\"doz\":1,\"dozaj\":1,\"periyot1\":3,\"periyot2\":1,\"ilac_bitis_tarihi\":\"01.02.2027\"}]}";
             Func<Task<string>> gonder = () => Task.Run(() => new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString("http://127.0.0.1:" + port + "/", json));

@@ -6,13 +6,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using Torbetix.Data;
 using Torbetix.Model.Enum;
-using Torbetix.Utilities;
 
 namespace Torbetix.Connection
 {
     /// <summary>
     /// Local receiver of the browser extension: it takes the prescription page's MedulaEtiketDto
-    /// JSON, POSTed to http://127.0.0.1:Port/ (Ayarlar.ini [SOKET] PORT may move it), and opens the
+    /// JSON, POSTed to http://127.0.0.1:Port/, and opens the
     /// label popup with it. Only one Torbetix can bind the port; that instance owns the receiver
     /// and stops it when its main form closes.
     /// </summary>
@@ -29,9 +28,7 @@ namespace Torbetix.Connection
         public static bool Start()
         {
             if (_listener != null) return true;
-            int port;
-            if (!int.TryParse(new IniFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ayarlar.ini")).IniReadValue("SOKET", "PORT"), out port))
-                port = Port;
+            int port = Port;
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             try
