@@ -1,36 +1,16 @@
-using DevExpress.XtraEditors;
-using System;
-using System.Windows.Forms;
-using Torbetix.EtiketUserControl;
 using Torbetix.Model;
 
 namespace Torbetix.Forms
 {
     /// <summary>
-    /// Medula cost label design dialog; it hosts the design control and hands it the label once the form loads.
+    /// Medula cost label design dialog: the hand-out label's design dialog under its own title.
     /// </summary>
-    public class frmMedulaHesapEtiket : XtraForm
+    public class frmMedulaHesapEtiket : frmEldenEtiket
     {
-        private readonly EtiketBilgisi _etiketBilgisi;
-        private rptEtiketElden rptEtiketElden1;
-
-        public frmMedulaHesapEtiket(EtiketBilgisi etiketBilgisi)
+        public frmMedulaHesapEtiket(EtiketBilgisi etiketBilgisi) : base(etiketBilgisi)
         {
-            rptEtiketElden1 = new rptEtiketElden();
-            rptEtiketElden1.Location = new System.Drawing.Point(5, 5);
-            rptEtiketElden1.Name = "rptEtiketElden1";
-            ClientSize = new System.Drawing.Size(677, 489);
-            Controls.Add(rptEtiketElden1);
             Name = "frmMedulaHesapEtiket";
             Text = "Medula Hesap Etiketi Tasarımı";
-            StartPosition = FormStartPosition.CenterScreen;
-            this._etiketBilgisi = etiketBilgisi;
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            rptEtiketElden1.Configure(_etiketBilgisi);
         }
     }
 }
