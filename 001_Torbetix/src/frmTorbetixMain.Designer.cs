@@ -425,6 +425,7 @@ namespace Torbetix
             // 
             this.urunAutoComplete2.Location = new System.Drawing.Point(80, 10);
             this.urunAutoComplete2.Name = "urunAutoComplete2";
+            this.urunAutoComplete2.Properties.DisplayMember = "urun_adi";
             this.urunAutoComplete2.Size = new System.Drawing.Size(360, 22);
             this.urunAutoComplete2.TabIndex = 1;
             this.urunAutoComplete2.EditValueChanged += new System.EventHandler(this.urunAutoComplete2_EditValueChanged);
