@@ -191,6 +191,19 @@ namespace Torbetix.Tests
             Assert.Contains("ETIKETYAZICI=İstemci Bilgisayar", ini);
             Assert.Contains("ETIKETYAZICI=127.0.0.1", ini);
             Assert.Contains("\"GlnNo\":\"8680009876543\"", File.ReadAllText(Path.Combine(Bin, "Servis", "kayit", "eczaneler.jsonl")));
+
+            // the printer PC needs a printer from the list
+            Al<ComboBoxEdit>(form, "cmbBaglanti").EditValue = "Yazıcı Bilgisayarı";
+            var yazici = Al<LookUpEdit>(form, "lkpYaziciList");
+            yazici.EditValue = null;
+            Bas(form, "btnKayitYap");
+            Assert.True(Bekle(() => kapatilanlar.Count == 3));
+            Assert.Equal("Lütfen Yazıcı Bilgisini Giriniz", kapatilanlar[2]);
+            yazici.EditValue = ((System.Collections.IList)yazici.Properties.DataSource)[0];
+            Bas(form, "btnKayitYap");
+            Assert.True(Bekle(() => kapatilanlar.Count == 4));
+            Assert.Equal("Kaydedildi", kapatilanlar[3]);
+            Assert.Contains("ETIKETYAZICI=" + yazici.EditValue, File.ReadAllText(AyarIni));
             form.GetType().GetMethod("killAndStartExe", Her).Invoke(form, new object[] { "ZalleTra", Data.Dto.Enum.ExeOrder.Kill_exe });
         }
 
@@ -198,10 +211,24 @@ namespace Torbetix.Tests
         public void AyarlariKaydetWritesTheSettingsInUse()
         {
             var form = AnaPencere("xtraAyar");
-            TcpAyar.Yazici = "EtiketYazicisi2";
             Al<Control>(form, "pnlAyarAdmin").Visible = true;
+            Al<ComboBoxEdit>(form, "cmbBaglanti").EditValue = "İstemci Bilgisayar";
+            Al<TextEdit>(form, "txtUzakBilgisayarAdi").Text = "ETIKETPC";
+            var yazici = Al<LookUpEdit>(form, "lkpYaziciList");
+            yazici.EditValue = ((System.Collections.IList)yazici.Properties.DataSource)[0];
+            Al<ToggleSwitch>(form, "swchHizliMod").IsOn = true;
+            Al<ToggleSwitch>(form, "swchLogMode").IsOn = false;
+            Al<ToggleSwitch>(form, "swchPrintMode").IsOn = false;
+            Al<TrackBar>(form, "tBarDelay").Value = 2500;
             Bas(form, "btnAyarlariKaydet");
-            Assert.Contains("ETIKETYAZICI=EtiketYazicisi2", File.ReadAllText(AyarIni));
+            var ini = File.ReadAllText(AyarIni);
+            foreach (var satir in new[] { "ETIKETYAZICI=İstemci Bilgisayar", "ETIKETYAZICI=ETIKETPC", "ETIKETYAZICI=" + yazici.EditValue,
+                "HIZLIMOD=1", "LOGMODE=CLOSE", "PRINTMODE=PREVIEW1", "DELAY=2500" })
+                Assert.Contains(satir, ini);
+            AyarlariYukle();
+            var yeni = AnaPencere("xtraAyar");
+            Assert.True(Al<ToggleSwitch>(yeni, "swchHizliMod").IsOn);
+            Assert.Equal(2500, Al<TrackBar>(yeni, "tBarDelay").Value);
         }
 
         [Fact]
@@ -209,8 +236,10 @@ namespace Torbetix.Tests
         {
             var form = AnaPencere("xtraAyar");
             Assert.Equal("Yazdırma Hızı (1,3 sn) :", Al<Label>(form, "lblYazdirmaHizi").Text);
+            Assert.Equal("1300", Al<Label>(form, "lblPrePrintDelay").Text);
             Al<TrackBar>(form, "tBarDelay").Value = 2000;
             Assert.Equal("Yazdırma Hızı (2,0 sn) :", Al<Label>(form, "lblYazdirmaHizi").Text);
+            Assert.Equal("2000", Al<Label>(form, "lblPrePrintDelay").Text);
         }
 
         [Fact]

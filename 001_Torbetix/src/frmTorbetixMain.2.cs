@@ -169,9 +169,7 @@ namespace Torbetix
             // printer text are stored whatever the connection type, so fields from the unused type
             // are saved too.
             var myAyar = Torbetix.Data.Konfigurasyon.GetInstance().TorbetixAyar;
-            myAyar.BaglantiEtiketYazici = cmbBaglanti.Text.Trim();
-            myAyar.UzakBilgisayarEtiketYazici = txtUzakBilgisayarAdi.Text;
-            myAyar.PrinterEtiketYazici = lkpYaziciList.Text;
+            EkrandakiAyarlariAl(myAyar);
             myAyar.BilgisayarAdiEtiketYazici = System.Environment.MachineName;
             myAyar.UzakIpEtiketYazici = hedefIp;
             myAyar.WelvotroKullanim = btnWelvotroKullaniyorum.Checked ? 1 : 0;
@@ -181,17 +179,6 @@ namespace Torbetix
             myAyar.EczaneEczaciAdi = txtEczaciAdi.Text;
             myAyar.EczaneTelefon = txtEczaciTelefon.Text;
             myAyar.EczaneIlKodu = cityInt;
-            myAyar.HizliMod = swchHizliMod.IsOn;
-            myAyar.EczaneAdiGorunsun = swchEczaneAdi.IsOn;
-            // Log and print modes are stored as the text values "OPEN"/"CLOSE" and
-            // "PRINT"/"PREVIEW1", not as booleans.
-            myAyar.LogMode = swchLogMode.IsOn ? "OPEN" : "CLOSE";
-            myAyar.PrintMode = swchPrintMode.IsOn ? "PRINT" : "PREVIEW1";
-            myAyar.Delay = tBarDelay.Value;
-            // The TCP settings mirror the connection type and printer, so printing uses the new
-            // values without waiting for a reload.
-            TcpConnection.TcpAyar.Baglanti = myAyar.BaglantiEtiketYazici;
-            TcpConnection.TcpAyar.Yazici = myAyar.PrinterEtiketYazici;
             Torbetix.Data.Konfigurasyon.GetInstance().TorbetixAyar = myAyar;
             TorbetixDialog.Show(myMsg: "Kaydedildi", myTitle: "Bilgilendirme", buttons: TorbetixDialog.Buttons.OK, myIcon: TorbetixDialog.IconType.Success);
             // The restart makes the whole application reload with the saved settings. On
@@ -222,8 +209,30 @@ namespace Torbetix
             HandleEtiketAkisi(DozajList);
 
         }
+        /// <summary>
+        /// The connection, remote computer, printer, switches and delay the settings tab shows.
+        /// </summary>
+        private void EkrandakiAyarlariAl(TorbetixAyar myAyar)
+        {
+            myAyar.BaglantiEtiketYazici = cmbBaglanti.Text.Trim();
+            myAyar.UzakBilgisayarEtiketYazici = txtUzakBilgisayarAdi.Text;
+            myAyar.PrinterEtiketYazici = lkpYaziciList.Text;
+            myAyar.HizliMod = swchHizliMod.IsOn;
+            myAyar.EczaneAdiGorunsun = swchEczaneAdi.IsOn;
+            // Log and print modes are stored as the text values "OPEN"/"CLOSE" and
+            // "PRINT"/"PREVIEW1", not as booleans.
+            myAyar.LogMode = swchLogMode.IsOn ? "OPEN" : "CLOSE";
+            myAyar.PrintMode = swchPrintMode.IsOn ? "PRINT" : "PREVIEW1";
+            myAyar.Delay = tBarDelay.Value;
+            // The TCP settings mirror the connection type and printer, so printing uses the new
+            // values without waiting for a reload.
+            TcpConnection.TcpAyar.Baglanti = myAyar.BaglantiEtiketYazici;
+            TcpConnection.TcpAyar.Yazici = myAyar.PrinterEtiketYazici;
+        }
+
         private void btnAyarlariKaydet_Click_1(object sender, EventArgs e)
         {
+            EkrandakiAyarlariAl(Torbetix.Data.Konfigurasyon.GetInstance().TorbetixAyar);
             // TCP settings are saved first and the general configuration second. Only the second
             // result is kept, and neither result is checked.
             var result = Torbetix.Connection.TcpConnection.TcpAyar.AyarlariKaydet();

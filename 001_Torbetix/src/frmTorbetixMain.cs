@@ -277,6 +277,7 @@ namespace Torbetix
             string formatted = saniye.ToString("0.0", new CultureInfo("tr-TR")) + " sn";
 
             lblYazdirmaHizi.Text = "Yazdırma Hızı ("+ formatted+") :";
+            tBarDelay_Scroll(sender, null);
 
 
         }

@@ -1,9 +1,11 @@
 // Stand-in for the framework's System.Management (WMI), which Mono leaves unimplemented: the types
 // Win32Helper calls. "Select * from win32_Printer" yields the installed printers
-// (PrinterSettings.InstalledPrinters), each with its "Name".
+// (PrinterSettings.InstalledPrinters), each with its "Name"; where there are none (Mono without a print
+// server), the label printer stand-in: the DevExpress stand-in writes the jobs sent to it as PNGs.
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace System.Management
@@ -57,6 +59,9 @@ namespace System.Management
 
     public class ManagementObjectSearcher
     {
+        // the printer listed when the machine has none installed
+        const string EtiketYazicisi = "EtiketYazici";
+
         private readonly ManagementScope _scope;
         private readonly SelectQuery _query;
 
@@ -76,7 +81,8 @@ namespace System.Management
                 throw new NotSupportedException("WMI class not available here: " + sinif);
 
             var printers = new List<ManagementObject>();
-            foreach (string name in PrinterSettings.InstalledPrinters)
+            var names = PrinterSettings.InstalledPrinters.Count > 0 ? PrinterSettings.InstalledPrinters.Cast<string>() : new[] { EtiketYazicisi };
+            foreach (string name in names)
             {
                 var mo = new ManagementObject();
                 mo["Name"] = name;
