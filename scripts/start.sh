@@ -14,13 +14,14 @@ if bash "$ROOT/scripts/servis.sh" start; then stop="$stop"' bash "$ROOT/scripts/
 trap "$stop" EXIT
 # a program from bin/ still runs under Mono: Torbetix restarts itself after "Kayıt Yap" and starts ZalleTra
 calisiyor() {
-  local p a
+  local p a bin
+  bin="$(realpath "$BIN")"
   for p in /proc/[0-9]*; do
     [[ "$(readlink "$p/exe" 2>/dev/null)" == */mono* ]] || continue
     while IFS= read -r -d '' a; do
       [[ "$a" == *.exe ]] || continue
       [[ "$a" == /* ]] || a="$(readlink "$p/cwd" 2>/dev/null)/$a"
-      [ "$(dirname "$(realpath -m "$a")")" = "$(realpath "$BIN")" ] && return 0
+      [ "$(dirname "$(realpath -m "$a")")" = "$bin" ] && return 0
     done 2>/dev/null <"$p/cmdline" || true
   done
   return 1
