@@ -3,7 +3,8 @@
 # passed on) with the stand-ins it needs.
 set -euo pipefail
 # without a display the whole start runs on an Xvfb of its own, which stays while the programs run
-[ -n "${DISPLAY:-}" ] || exec xvfb-run -a bash "$0" "$@"
+# (and does not reset when Torbetix restarts itself)
+[ -n "${DISPLAY:-}" ] || exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$0" "$@"
 exe="$1"; shift
 . "$(dirname "$0")/env.sh"
 # the Welvotro database and web service stand-ins, stopped when no program from bin/ runs any more

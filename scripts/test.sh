@@ -2,6 +2,9 @@
 # Builds everything, starts what the tests need, runs every test under Mono and Xvfb, stops it all.
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# one Xvfb for the whole run, without the reset it makes when its last client goes: a program that
+# connects while it resets (or while the display of the class before shuts down) finds no display
+[ -n "${TEST_XVFB:-}" ] || TEST_XVFB=1 exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$0" "$@"
 bash scripts/build.sh
 . scripts/env.sh
 trap 'bash "$ROOT/scripts/pg.sh" stop; bash "$ROOT/scripts/servis.sh" stop' EXIT
@@ -13,13 +16,13 @@ cd "$BIN"
 # the runner runs from bin/ like the programs, so Application.StartupPath is the exe folder
 cp "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')"/xunit.runner.console/2.9.3/tools/net48/* "$BIN/"
 runner="$BIN/xunit.console.exe"
-# each test class runs in a process and on a display of its own: the settings are loaded once per
-# process, and Mono's WinForms keeps one X connection per process
+# each test class runs in a process of its own: the settings are loaded once per process, and Mono's
+# WinForms keeps one X connection per process
 rc=0
 : > "$BIN/test-output.txt"
 for f in "$ROOT"/tests/*Tests.cs; do
   c="Torbetix.Tests.$(basename "$f" .cs)"
-  xvfb-run -a mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt"
+  mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt"
   [ "${PIPESTATUS[0]}" = 0 ] || rc=1
 done
 # the plain closing line: N passed, N failed
