@@ -22,8 +22,7 @@ rc=0
 : > "$BIN/test-output.txt"
 for f in "$ROOT"/tests/*Tests.cs; do
   c="Torbetix.Tests.$(basename "$f" .cs)"
-  mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt"
-  [ "${PIPESTATUS[0]}" = 0 ] || rc=1
+  mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt" || rc=1
 done
 # the plain closing line: N passed, N failed
 awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t+=$(i+1);if($i=="Failed:")f+=$(i+1);if($i=="Errors:")e+=$(i+1)}} END{printf "%d passed, %d failed\n", t-f-e, f+e}' "$BIN/test-output.txt"
