@@ -17,12 +17,15 @@ cd "$BIN"
 cp "$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')"/xunit.runner.console/2.9.3/tools/net48/* "$BIN/"
 runner="$BIN/xunit.console.exe"
 # each test class runs in a process of its own: the settings are loaded once per process, and Mono's
-# WinForms keeps one X connection per process
+# WinForms keeps one X connection per process. Without an AppDomain of their own the tests leave no
+# domain to unload (Mono can hang there aborting its timer thread), except the main window's: its
+# "Kayıt Yap" restarts the program, which would then be the runner.
 rc=0
 : > "$BIN/test-output.txt"
 for f in "$ROOT"/tests/*Tests.cs; do
   c="Torbetix.Tests.$(basename "$f" .cs)"
-  mono "$runner" Torbetix.Tests.dll -parallel none -noshadow -class "$c" 2>&1 | tee -a "$BIN/test-output.txt" || rc=1
+  alan=-noappdomain; [ "$c" != Torbetix.Tests.MainFormTests ] || alan=
+  mono "$runner" Torbetix.Tests.dll -parallel none -noshadow $alan -class "$c" 2>&1 | tee -a "$BIN/test-output.txt" || rc=1
 done
 # the plain closing line: N passed, N failed
 awk '/Total: /{gsub(",","");for(i=1;i<=NF;i++){if($i=="Total:")t+=$(i+1);if($i=="Failed:")f+=$(i+1);if($i=="Errors:")e+=$(i+1)}} END{printf "%d passed, %d failed\n", t-f-e, f+e}' "$BIN/test-output.txt"
