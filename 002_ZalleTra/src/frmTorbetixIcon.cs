@@ -75,6 +75,7 @@ namespace ZalleTra
             while (true)
             {
                 Application.DoEvents();
+                s = webBrowser1.ReadyState;
                 if (i > waittime || s == WebBrowserReadyState.Uninitialized || s == WebBrowserReadyState.Loading || s == WebBrowserReadyState.Interactive)
                     break;
                 i++;
@@ -83,9 +84,10 @@ namespace ZalleTra
             while (true)
             {
                 Application.DoEvents();
+                s = webBrowser1.ReadyState;
                 if (s == WebBrowserReadyState.Complete)
                     break;
-                if (i > 10000)
+                if (i > waittime)
                     break;
                 i++;
             }

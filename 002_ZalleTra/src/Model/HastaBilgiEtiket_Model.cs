@@ -29,7 +29,7 @@ namespace ZalleTra.Model
             List<medula_ilac_ms> mediIlacListe = new List<medula_ilac_ms>();
             // Keeps, for each TD whose HTML mentions "f:tbl1", the first descendant whose id
             // contains "tbl1". The list can hold nulls and repeats, which is why the lookups below
-            // search it by exact id.
+            // skip nulls and search it by exact id.
             foreach (HtmlElement i in tables)
             {
                 HtmlElement ct = i;
@@ -43,15 +43,15 @@ namespace ZalleTra.Model
             {
                 HastaUrunIlac ilac = new HastaUrunIlac();
 
-                HtmlElement t1 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t1")
+                HtmlElement t1 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t1")
                                         .FirstOrDefault();
-                HtmlElement t2 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t2")
+                HtmlElement t2 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t2")
                                         .FirstOrDefault();
-                HtmlElement t6 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t6")
+                HtmlElement t6 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t6")
                                        .FirstOrDefault();
-                HtmlElement t8 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t8")
+                HtmlElement t8 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t8")
                                        .FirstOrDefault();
-                HtmlElement t10 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t10")
+                HtmlElement t10 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t10")
                                        .FirstOrDefault();
                 if (t1 != null)
                 {
@@ -79,17 +79,16 @@ namespace ZalleTra.Model
                 {
                     if (t8.InnerText != null)
                     {
-                        // Parses with the current culture, not tr-TR, so the decimal separator
-                        // depends on the machine settings.
-                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString());
+                        // Parsed as tr-TR, as the page writes it, whatever the machine settings.
+                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
                     }
                 }
                 if (t10 != null)
                 {
                     if (t10.InnerText != null)
                     {
-                        // Parses with the current culture and throws if the text is not a date.
-                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString());
+                        // Parsed as tr-TR; throws if the text is not a date.
+                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
                     }
                 }
                 // A row is added only when its name cell t6 exists with text. Rows without a name
@@ -171,8 +170,8 @@ namespace ZalleTra.Model
             m.SgkIslemNo = browser.Document.GetElementById("f:t13").InnerText;
             m.TcKimlikNo = browser.Document.GetElementById("f:t18").GetAttribute("value");
             m.Doktor = browser.Document.GetElementById("f:t41").GetAttribute("value") + " " + browser.Document.GetElementById("f:t42").GetAttribute("value");
-            // Parsed with the current culture; if the text is not a date, DateTime.Parse throws.
-            m.ReceteTarihi = DateTime.Parse(browser.Document.GetElementById("f:t29").GetAttribute("value"));
+            // Parsed as tr-TR; if the text is not a date, DateTime.Parse throws.
+            m.ReceteTarihi = DateTime.Parse(browser.Document.GetElementById("f:t29").GetAttribute("value"), provider);
             // The total becomes 0 when f:text16 is not on the page.
             m.Toplam = browser.Document.GetElementById("f:text16") != null ? Convert.ToDecimal(browser.Document.GetElementById("f:text16").InnerText.ToString(), provider) : 0;
             m.IlacListe.AddRange(ilacliste);
@@ -253,15 +252,15 @@ namespace ZalleTra.Model
             {
                 HastaUrunIlac ilac = new HastaUrunIlac();
 
-                HtmlElement t1 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t1")
+                HtmlElement t1 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t1")
                                         .FirstOrDefault();
-                HtmlElement t2 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t2")
+                HtmlElement t2 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t2")
                                         .FirstOrDefault();
-                HtmlElement t6 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t6")
+                HtmlElement t6 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t6")
                                        .FirstOrDefault();
-                HtmlElement t8 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t8")
+                HtmlElement t8 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t8")
                                        .FirstOrDefault();
-                HtmlElement t10 = divist1.Where(b => b.Id == "f:tbl1:" + i + ":t10")
+                HtmlElement t10 = divist1.Where(b => b?.Id == "f:tbl1:" + i + ":t10")
                                        .FirstOrDefault();
                 if (t1 != null)
                 {
@@ -285,14 +284,14 @@ namespace ZalleTra.Model
                 {
                     if (t8.InnerText != null)
                     {
-                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString());
+                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
                     }
                 }
                 if (t10 != null)
                 {
                     if (t10.InnerText != null)
                     {
-                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString());
+                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
                     }
                 }
                 if (t6 != null)
@@ -360,7 +359,7 @@ namespace ZalleTra.Model
             m.SgkIslemNo = browser.Document.GetElementById("f:t13").InnerText;
             m.TcKimlikNo = browser.Document.GetElementById("f:t18").GetAttribute("value");
             m.Doktor = browser.Document.GetElementById("f:t41").GetAttribute("value") + " " + browser.Document.GetElementById("f:t42").GetAttribute("value");
-            m.ReceteTarihi = DateTime.Parse(browser.Document.GetElementById("f:t29").GetAttribute("value"));
+            m.ReceteTarihi = DateTime.Parse(browser.Document.GetElementById("f:t29").GetAttribute("value"), provider);
             m.Toplam = browser.Document.GetElementById("f:text16") != null ? Convert.ToDecimal(browser.Document.GetElementById("f:text16").InnerText.ToString(), provider) : 0;
             m.IlacListe.AddRange(ilacliste);
             string CariFisDegerleri = "";

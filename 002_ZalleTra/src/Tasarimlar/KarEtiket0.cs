@@ -26,7 +26,7 @@ namespace ZalleTra.Tasarimlar
             // The plain font is always Arial at a whole-number size; Convert.ToInt32 rounds halves
             // to even, so 10.5 becomes 10. The styled fonts below use font_name and the unrounded
             // size instead.
-            Font _fnSatir1 = new Font("Arial", Convert.ToInt32(_1Satir.font_boyut));
+            Font _fnSatir1 = new Font(_1Satir.font_name, Convert.ToInt32(_1Satir.font_boyut));
 
             Color _clr;
 
@@ -71,7 +71,7 @@ namespace ZalleTra.Tasarimlar
             // The flag is reused from the first line, so it must be cleared before each line is
             // read.
             _arkaplan_ = false;
-            Font _fnSatir2 = new Font("Arial", Convert.ToInt32(_2Satir.font_boyut));
+            Font _fnSatir2 = new Font(_2Satir.font_name, Convert.ToInt32(_2Satir.font_boyut));
 
             if (_2Satir.alti_cizgili == true)
                 _fnSatir2 = new Font(_2Satir.font_name, _2Satir.font_boyut, FontStyle.Underline);
@@ -105,7 +105,7 @@ namespace ZalleTra.Tasarimlar
 
             etiket_ayar_ms _3Satir = _etiket.Where(p => p.satir_bolum == "3.Satır").FirstOrDefault();
 
-            Font _fnSatir3 = new Font("Arial", Convert.ToInt32(_3Satir.font_boyut));
+            Font _fnSatir3 = new Font(_3Satir.font_name, Convert.ToInt32(_3Satir.font_boyut));
 
             _arkaplan_ = false;
             if (_3Satir.alti_cizgili == true)
@@ -139,7 +139,7 @@ namespace ZalleTra.Tasarimlar
             etiket_ayar_ms _4Satir = _etiket.Where(p => p.satir_bolum == "4.Satır").FirstOrDefault();
 
             _arkaplan_ = false;
-            Font _fnSatir4 = new Font("Arial", Convert.ToInt32(_4Satir.font_boyut));
+            Font _fnSatir4 = new Font(_4Satir.font_name, Convert.ToInt32(_4Satir.font_boyut));
 
             if (_4Satir.alti_cizgili == true)
                 _fnSatir4 = new Font(_4Satir.font_name, _4Satir.font_boyut, FontStyle.Underline);
@@ -349,7 +349,7 @@ namespace ZalleTra.Tasarimlar
             this.PageHeight = 360;
             this.PageWidth = 651;
             this.PaperKind = System.Drawing.Printing.PaperKind.Custom;
-            this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.HundredthsOfAnInch;
+            this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
             this.SnapGridSize = 80.645F;
             this.Version = "15.2";
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

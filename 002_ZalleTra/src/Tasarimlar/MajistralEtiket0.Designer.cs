@@ -47,7 +47,7 @@ namespace ZalleTra.Tasarimlar
            
             var etiketler = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
 
-            Font fnt = new Font("Arial", Convert.ToInt32(etiketler.font_boyut));
+            Font fnt = new Font(etiketler.font_name, Convert.ToInt32(etiketler.font_boyut));
             if (((etiketler.alti_cizgili)))
             {
                 fnt = new Font(etiketler.font_name, etiketler.font_boyut, FontStyle.Underline);
@@ -55,7 +55,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (((etiketler.ustu_cizgili)))
             {
-                fnt = new Font(etiketler.font_name, etiketler.font_boyut, FontStyle.Strikeout);
+                fnt = new Font(etiketler.font_name, etiketler.font_boyut, fnt.Style | FontStyle.Strikeout);
             }
             bool tersgoster = false;
             if (((etiketler.arkasi_koyu)))
@@ -91,7 +91,7 @@ namespace ZalleTra.Tasarimlar
             var satir2 = _etiket.Where(p => p.satir_bolum == "2.Satır").FirstOrDefault();
 
             tersgoster = false;
-            Font fnt1 = new Font("Arial", Convert.ToInt32(satir2.font_boyut));
+            Font fnt1 = new Font(satir2.font_name, Convert.ToInt32(satir2.font_boyut));
             if (((satir2.alti_cizgili)))
             {
                 fnt1 = new Font(satir2.font_name, satir2.font_boyut, FontStyle.Underline);
@@ -99,7 +99,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (((satir2.ustu_cizgili)))
             {
-                fnt1 = new Font(satir2.font_name, satir2.font_boyut, FontStyle.Strikeout);
+                fnt1 = new Font(satir2.font_name, satir2.font_boyut, fnt1.Style | FontStyle.Strikeout);
             }
             if (((satir2.arkasi_koyu)))
             {
@@ -131,7 +131,7 @@ namespace ZalleTra.Tasarimlar
 
             var satir3 = _etiket.Where(p => p.satir_bolum == "3.Satır").FirstOrDefault();
 
-            Font fnt2 = new Font("Arial", Convert.ToInt32(satir3.font_boyut));
+            Font fnt2 = new Font(satir3.font_name, Convert.ToInt32(satir3.font_boyut));
             tersgoster = false;
             if (((satir3.alti_cizgili)))
             {
@@ -140,7 +140,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (((satir3.ustu_cizgili)))
             {
-                fnt2 = new Font(satir3.font_name, satir3.font_boyut, FontStyle.Strikeout);
+                fnt2 = new Font(satir3.font_name, satir3.font_boyut, fnt2.Style | FontStyle.Strikeout);
             }
             if (((satir3.arkasi_koyu)))
             {
@@ -175,7 +175,7 @@ namespace ZalleTra.Tasarimlar
             var satir4 = _etiket.Where(p => p.satir_bolum == "4.Satır").FirstOrDefault();
 
             tersgoster = false;
-            Font fnt3 = new Font("Arial", Convert.ToInt32(satir4.font_boyut));
+            Font fnt3 = new Font(satir4.font_name, Convert.ToInt32(satir4.font_boyut));
             if (((satir4.alti_cizgili)))
             {
                 fnt3 = new Font(satir4.font_name, satir4.font_boyut, FontStyle.Underline);
@@ -183,7 +183,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (((satir4.ustu_cizgili)))
             {
-                fnt3 = new Font(satir4.font_name, satir4.font_boyut, FontStyle.Strikeout);
+                fnt3 = new Font(satir4.font_name, satir4.font_boyut, fnt3.Style | FontStyle.Strikeout);
             }
             if (((satir4.arkasi_koyu)))
             {

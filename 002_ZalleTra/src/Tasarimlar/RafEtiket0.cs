@@ -173,7 +173,7 @@ namespace ZalleTra.Tasarimlar
             // Without underline or strikeout the font is Arial, with the size rounded to a whole
             // number by Convert.ToInt32. Only the styled branches use font_name and the unrounded
             // size. A size of zero or less makes the Font constructor throw.
-            Font row1Font = new Font("Arial", System.Convert.ToInt32(SatirSatir1.font_boyut));
+            Font row1Font = new Font(SatirSatir1.font_name, System.Convert.ToInt32(SatirSatir1.font_boyut));
             bool TextBold = false;
             if (SatirSatir1.alti_cizgili == true)
             {
@@ -219,7 +219,7 @@ namespace ZalleTra.Tasarimlar
             // The remaining lines follow the same steps as the header.
             var SatirSatir2 = _etiket.Where(p => p.satir_bolum == "2.Satır").FirstOrDefault();
             TextBold = false;
-            Font row2Font = new Font("Arial", System.Convert.ToInt32(SatirSatir2.font_boyut));
+            Font row2Font = new Font(SatirSatir2.font_name, System.Convert.ToInt32(SatirSatir2.font_boyut));
             if (SatirSatir2.alti_cizgili == true)
             {
                 row2Font = new Font(SatirSatir2.font_name, SatirSatir2.font_boyut, FontStyle.Underline);
@@ -259,7 +259,7 @@ namespace ZalleTra.Tasarimlar
             xrBody.Font = row2Font;
 
             var SatirSatir3_Sol = _etiket.Where(p => p.satir_bolum == "3.Satır Sol").FirstOrDefault();
-            Font row3SolFont = new Font("Arial", System.Convert.ToInt32(SatirSatir3_Sol.font_boyut));
+            Font row3SolFont = new Font(SatirSatir3_Sol.font_name, System.Convert.ToInt32(SatirSatir3_Sol.font_boyut));
             TextBold = false;
             if (SatirSatir3_Sol.alti_cizgili == true)
             {
@@ -298,7 +298,7 @@ namespace ZalleTra.Tasarimlar
             xrSol.Font = row3SolFont;
             var SatirSatir3_Sag = _etiket.Where(p => p.satir_bolum == "3.Satır Sağ").FirstOrDefault();
             TextBold = false;
-            Font row3SagFont = new Font("Arial", System.Convert.ToInt32(SatirSatir3_Sag.font_boyut));
+            Font row3SagFont = new Font(SatirSatir3_Sag.font_name, System.Convert.ToInt32(SatirSatir3_Sag.font_boyut));
             if (SatirSatir3_Sag.alti_cizgili == true)
             {
                 row3SagFont = new Font(SatirSatir3_Sag.font_name, SatirSatir3_Sag.font_boyut, FontStyle.Underline);
@@ -336,7 +336,7 @@ namespace ZalleTra.Tasarimlar
             xrSag.Font = row3SagFont;
             var SatirSatir4 = _etiket.Where(p => p.satir_bolum == "4.Satır").FirstOrDefault();
             TextBold = false;
-            Font row4Font = new Font("Arial", System.Convert.ToInt32(SatirSatir4.font_boyut));
+            Font row4Font = new Font(SatirSatir4.font_name, System.Convert.ToInt32(SatirSatir4.font_boyut));
             if (SatirSatir4.alti_cizgili == true)
             {
                 row4Font = new Font(SatirSatir4.font_name, SatirSatir4.font_boyut, FontStyle.Underline);

@@ -52,7 +52,7 @@ namespace ZalleTra.Tasarimlar
             if (satir1.alti_cizgili)
             { font = new Font(satir1.font_name, (float)satir1.font_boyut, FontStyle.Underline); }
             if (satir1.ustu_cizgili)
-            { font = new Font(satir1.font_name, (float)satir1.font_boyut, FontStyle.Strikeout); }
+            { font = new Font(satir1.font_name, (float)satir1.font_boyut, font.Style | FontStyle.Strikeout); }
             if (satir1.arkasi_koyu)
             { arkaUmutRenk = true; }
 
@@ -91,11 +91,11 @@ namespace ZalleTra.Tasarimlar
             // next.
             arkaUmutRenk = false;
 
-            Font font2 = new Font(satir1.font_name, Convert.ToInt32(Satir2.font_boyut));
+            Font font2 = new Font(Satir2.font_name, Convert.ToInt32(Satir2.font_boyut));
             if (Satir2.alti_cizgili)
             { font2 = new Font(Satir2.font_name, (float)Satir2.font_boyut, FontStyle.Underline); }
             if (Satir2.ustu_cizgili)
-            { font2 = new Font(Satir2.font_name, (float)Satir2.font_boyut, FontStyle.Strikeout); }
+            { font2 = new Font(Satir2.font_name, (float)Satir2.font_boyut, font2.Style | FontStyle.Strikeout); }
             if (Satir2.arkasi_koyu)
             { arkaUmutRenk = true; }
 
@@ -131,12 +131,12 @@ namespace ZalleTra.Tasarimlar
             // entries and can differ in size, colour and alignment.
             var Satir4_Sol = _etiket.Where(p => p.satir_bolum == "4.Satır Sol").FirstOrDefault();
 
-            Font font4_Sol = new Font(satir1.font_name, Convert.ToInt32(Satir4_Sol.font_boyut));
+            Font font4_Sol = new Font(Satir4_Sol.font_name, Convert.ToInt32(Satir4_Sol.font_boyut));
              arkaUmutRenk = false;
             if (Satir4_Sol.alti_cizgili)
             { font4_Sol = new Font(Satir4_Sol.font_name, (float)Satir4_Sol.font_boyut, FontStyle.Underline); }
             if (Satir4_Sol.ustu_cizgili)
-            { font4_Sol = new Font(Satir4_Sol.font_name, (float)Satir4_Sol.font_boyut, FontStyle.Strikeout); }
+            { font4_Sol = new Font(Satir4_Sol.font_name, (float)Satir4_Sol.font_boyut, font4_Sol.Style | FontStyle.Strikeout); }
             if (Satir4_Sol.arkasi_koyu)
             { arkaUmutRenk = true; }
 
@@ -168,11 +168,11 @@ namespace ZalleTra.Tasarimlar
             var Satir4_Sag = _etiket.Where(p => p.satir_bolum == "4.Satır Sağ").FirstOrDefault();
             arkaUmutRenk = false;
 
-            Font font4_Sag = new Font(satir1.font_name, Convert.ToInt32(Satir4_Sag.font_boyut));
+            Font font4_Sag = new Font(Satir4_Sag.font_name, Convert.ToInt32(Satir4_Sag.font_boyut));
             if (Satir4_Sag.alti_cizgili)
             { font4_Sag = new Font(Satir4_Sag.font_name, (float)Satir4_Sag.font_boyut, FontStyle.Underline); }
             if (Satir4_Sag.ustu_cizgili)
-            { font4_Sag= new Font(Satir4_Sag.font_name, (float)Satir4_Sag.font_boyut, FontStyle.Strikeout); }
+            { font4_Sag= new Font(Satir4_Sag.font_name, (float)Satir4_Sag.font_boyut, font4_Sag.Style | FontStyle.Strikeout); }
             if (Satir4_Sag.arkasi_koyu)
             { arkaUmutRenk = true; }
 
@@ -206,11 +206,11 @@ namespace ZalleTra.Tasarimlar
             var Satir3 = _etiket.Where(p => p.satir_bolum == "3.Satır").FirstOrDefault();
             arkaUmutRenk = false;
 
-            Font font3= new Font(satir1.font_name, Convert.ToInt32(Satir3.font_boyut));
+            Font font3= new Font(Satir3.font_name, Convert.ToInt32(Satir3.font_boyut));
             if (Satir3.alti_cizgili)
             { font3 = new Font(Satir3.font_name, (float)Satir3.font_boyut, FontStyle.Underline); }
             if (Satir3.ustu_cizgili)
-            { font3 = new Font(Satir3.font_name, (float)Satir3.font_boyut, FontStyle.Strikeout); }
+            { font3 = new Font(Satir3.font_name, (float)Satir3.font_boyut, font3.Style | FontStyle.Strikeout); }
             if (Satir3.arkasi_koyu)
             { arkaUmutRenk = true; }
 
