@@ -56,7 +56,7 @@ namespace Torbetix.Tests
                 Assert.True(yazi);
             }
 
-            var bos = await PrintOperation.PrintBilgiFisi(1002);
+            var bos = await PrintOperation.PrintBilgiFisi((await DataProviderFactory.Current.getMedulaRecete("3K7M2PR")).Data.satis_id);
             Assert.False(bos.Status);
             Assert.Equal("Satış kalemleri Bulunamadı", bos.Aciklama);
         }

@@ -89,5 +89,15 @@ namespace Torbetix.Tests
             Assert.Equal(EmSatirBolum.DortSag, geri.Satirlar.Single().rowName);
             Assert.Equal("Toplam", geri.Satirlar.Single().defaultText);
         }
+
+        public class Bolgeli { public long AnaBolgeId { get; set; } public List<long> AltBolgeId { get; set; } }
+
+        [Fact]
+        public void EntityTableAndRegionIdsTakeAListProperty()
+        {
+            var dt = Torbetix.Connection.DataHelper.CreateDt(typeof(Bolgeli));
+            Assert.Equal(typeof(List<long>), dt.Columns["AltBolgeId"].DataType);
+            Assert.Equal(new long[] { 5 }, Torbetix.Connection.DataHelper.GetBolgeIds(new Bolgeli { AnaBolgeId = 5 }));
+        }
     }
 }

@@ -19,6 +19,12 @@ namespace Torbetix.Tests
             Assert.Equal("SN12345", k.PackageCode);
             Assert.Equal("LOT9", k.BatchNo);
             Assert.Equal(new DateTime(2027, 5, 31), k.ExpirationDate);
+
+            // A machine that orders month before day reads the same date.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            k = new Karekod("010869953609012121SN123451727053110LOT9");
+            Assert.Equal(new DateTime(2027, 5, 31), k.ExpirationDate);
+            Assert.Equal("270531", k.ExpiryDate);
         }
 
         [Fact]

@@ -99,11 +99,13 @@ namespace Torbetix.Tests
             return () => hata;
         }
 
-        /// <summary>Answers every TorbetixDialog with Yes (OK-only ones close the same way).</summary>
+        static readonly List<string> Mesajlar = new List<string>();
+
+        /// <summary>Answers every TorbetixDialog with Yes (OK-only ones close the same way), keeping its message.</summary>
         static System.Windows.Forms.Timer Onayla()
         {
             var t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) => { foreach (var d in Application.OpenForms.OfType<TorbetixDialog>().Where(x => x.Visible).ToList()) d.DialogResult = DialogResult.Yes; };
+            t.Tick += (s, e) => { foreach (var d in Application.OpenForms.OfType<TorbetixDialog>().Where(x => x.Visible).ToList()) { Mesajlar.Add(d.Controls["lblMsg"].Text); d.DialogResult = DialogResult.Yes; } };
             t.Start();
             return t;
         }
@@ -184,6 +186,14 @@ namespace Torbetix.Tests
 
                 Tikla(ekran, "BtnKaydet");
                 Assert.Contains("\"fontSize\":15", File.ReadAllText(tip.GetRowSettingPath()));
+
+                // a count too large for a number prints nothing and says so
+                var adet = (TextEdit)Al(ekran, "TxtAdet");
+                adet.Text = "99999999999";
+                Tikla(ekran, "BtnYazdir");
+                Assert.Contains("Lütfen Geçerli Bir Adet Giriniz", Mesajlar);
+                Assert.Empty(Basilan());
+                adet.Text = "1";
 
                 Tikla(ekran, "BtnYazdir");
                 Bekle(() => Basilan().Count == 1);

@@ -266,17 +266,21 @@ namespace Torbetix.Tests
             Assert.True(Bekle(() => kartlar.Count == 1));
             Assert.Equal("crtEtiketFiyatYerli", kartlar[0].Name);
             Assert.Contains(Icindekiler(kartlar[0]), c => c.Text.StartsWith("45,5"));
+            // Enter on the picked row looks up one of its barcodes, not the list's "{...}" text
+            Tus(ara, '\r');
+            Assert.True(Bekle(() => kartlar.Count == 2));
+            Assert.Contains(Icindekiler(kartlar[1]), c => c.Text.StartsWith("45,5"));
 
             Al<CheckEdit>(form, "chkRafYerli").Checked = false;
             Enter(ara, "8699522091358");
-            Assert.True(Bekle(() => kartlar.Count == 2));
-            Enter(ara, "010869951409032121SN123451727053110LOT9");
             Assert.True(Bekle(() => kartlar.Count == 3));
-            Assert.Equal(new[] { "crtEtiketFiyatIthal", "crtEtiketFiyatIthal" }, kartlar.Cast<Control>().Skip(1).Select(k => k.Name));
-            Assert.Contains(Icindekiler(kartlar[2]), c => c.Text.Contains("BUFEN"));
+            Enter(ara, "010869951409032121SN123451727053110LOT9");
+            Assert.True(Bekle(() => kartlar.Count == 4));
+            Assert.Equal(new[] { "crtEtiketFiyatIthal", "crtEtiketFiyatIthal" }, kartlar.Cast<Control>().Skip(2).Select(k => k.Name));
+            Assert.Contains(Icindekiler(kartlar[3]), c => c.Text.Contains("BUFEN"));
 
             Bas(form, "btnRafEtiketYazdir");
-            Assert.True(Bekle(() => Basilan == 3));
+            Assert.True(Bekle(() => Basilan == 4));
         }
 
         [Fact]
@@ -335,6 +339,7 @@ namespace Torbetix.Tests
             Assert.Equal(TaskStatus.RanToCompletion, cevap.Status);
             var popup = Application.OpenForms.OfType<frmPopup>().Single();
             Assert.True(Bekle(() => Al<FlowLayoutPanel>(popup, "flowLayoutMedulaIlac").Controls.Count == 1));
+            Assert.Equal("3X9K1", popup._ReceteNo); // what the slip button looks up
 
             form.Close();
             cevap = gonder();

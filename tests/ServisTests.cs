@@ -119,6 +119,9 @@ namespace Torbetix.Tests
                 finally { ini.IniWriteValue("SERVIS", "STOCKAPI", adres); }
                 Assert.StartsWith("Sürüm bilgisi alınamadı", form.Controls["lblDurum"].Text);
             }
+            // 13.0.3.27908 is older than 13.0.4.0, though "130327908" is the larger number
+            var surum = TorbetixService.Instance.ChkTorbetixFiles(new List<TorbetixFileDto> { new TorbetixFileDto { fn = "Newtonsoft.Json.dll", ft = 10, fv = "13.0.4.0" } });
+            Assert.False(surum.Data.Single().fileChk);
         }
     }
 }

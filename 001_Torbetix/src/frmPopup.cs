@@ -98,10 +98,9 @@ namespace Torbetix
             }
             else if (tbt == TorbetixParamType.ChromeExt)
             {
-                // This branch never sets _ReceteNo, so the info slip button sends whatever value
-                // it already holds.
                 var etiketEkraniVeri = JsonConvert.DeserializeObject<MedulaEtiketDto>(Arr);
                 _maliyetFyt = etiketEkraniVeri.MedulaMaliyet;
+                _ReceteNo = _maliyetFyt != null ? _maliyetFyt.ReceteNo : "";
                 foreach (var medulaIlacDto in etiketEkraniVeri.MedulaIlac)
                 {
                     _urunList.Add(new UrunDozDozajInput(medulaIlacDto));
@@ -213,6 +212,7 @@ namespace Torbetix
 
                     frmMedulaEtiket ety = new frmMedulaEtiket(eiSadece, eiWelvotro);
                     ety.ShowDialog();
+                    ety.Dispose();
 
                     // After the design dialog closes, every label reloads its text so the new
                     // design shows without reopening the popup.

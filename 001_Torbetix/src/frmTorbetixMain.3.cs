@@ -77,11 +77,10 @@ namespace Torbetix
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Rethrowing from an async void handler surfaces on the UI synchronization
-                // context, not to a caller.
-                throw;
+                // An async void handler has no caller to rethrow to, so the failure is logged.
+                Extensions.WriteLog("Hata : " + ex.Message, "urunAutoComplete2_EditValueChanged");
             }
         }
 
@@ -164,7 +163,7 @@ namespace Torbetix
             var selectedRow = ac.GetSelectedDataRow() as DbUrunDto;
             if (selectedRow != null)
             {
-                return new UrunDto { Barkod = selectedRow.barkod, UrunAdi = selectedRow.urun_adi };
+                return new UrunDto { Barkod = selectedRow.barkod.Bir_Barkodu_Al(), UrunAdi = selectedRow.urun_adi };
             }
 
             var txt = ac.Text?.Trim();

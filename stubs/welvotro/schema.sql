@@ -67,9 +67,9 @@ CREATE TABLE medula.medula_ilac_ms (medula_ilac_id bigint PRIMARY KEY, medula_re
   verilebilecegi_tarih date, rapor text);
 CREATE TABLE medula.medula_recete_tani_ms (medula_recete_id bigint REFERENCES medula.medula_recete_ms, icd10 varchar(10), tani varchar(200));
 
--- the prescription last worked on in the pharmacy program
-CREATE FUNCTION medula.medula_recete_getir_prc() RETURNS TABLE(medula_recete_id bigint, recete_no text, satis_id bigint) LANGUAGE sql STABLE AS $$
-  SELECT r.medula_recete_id, r.recete_no, r.satis_id FROM medula.medula_recete_ms r ORDER BY r.son_islem DESC
+-- the prescription with this number, the last worked on first
+CREATE FUNCTION medula.medula_recete_getir_prc(p_recete_no text) RETURNS TABLE(medula_recete_id bigint, recete_no text, satis_id bigint) LANGUAGE sql STABLE AS $$
+  SELECT r.medula_recete_id, r.recete_no, r.satis_id FROM medula.medula_recete_ms r WHERE r.recete_no = p_recete_no ORDER BY r.son_islem DESC
 $$;
 
 -- rows

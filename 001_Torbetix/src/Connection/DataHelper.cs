@@ -51,7 +51,7 @@ namespace Torbetix.Connection
                 {
                     DataColumn column = new DataColumn()
                     {
-                        DataType = item.PropertyType.IsGenericType ? Nullable.GetUnderlyingType(item.PropertyType) : item.PropertyType,
+                        DataType = item.PropertyType.IsGenericType ? Nullable.GetUnderlyingType(item.PropertyType) ?? item.PropertyType : item.PropertyType,
                         ColumnName = item.Name,
                         AutoIncrement = false,
                         ReadOnly = false,
@@ -189,7 +189,7 @@ namespace Torbetix.Connection
                         case "Decimal": propertyInfo.SetValue(entity, new decimal(0)); break;
                         case "Int32": propertyInfo.SetValue(entity, 0); break;
                         case "Int64": propertyInfo.SetValue(entity, 0L); break;
-                        case "Float": propertyInfo.SetValue(entity, 0f); break;
+                        case "Single": propertyInfo.SetValue(entity, 0f); break;
                         case "String": propertyInfo.SetValue(entity, ""); break;
                         // DateTime is reset to the current time, not to DateTime.MinValue.
                         case "DateTime": propertyInfo.SetValue(entity, DateTime.Now); break;
@@ -227,7 +227,7 @@ namespace Torbetix.Connection
                         case "Decimal": propertyInfo.SetValue(entity, new decimal(0)); break;
                         case "Int32": propertyInfo.SetValue(entity, 0); break;
                         case "Int64": propertyInfo.SetValue(entity, 0L); break;
-                        case "Float": propertyInfo.SetValue(entity, 0f); break;
+                        case "Single": propertyInfo.SetValue(entity, 0f); break;
                         case "String": propertyInfo.SetValue(entity, ""); break;
                         case "DateTime": propertyInfo.SetValue(entity, DateTime.Now); break;
                         case "Guid": propertyInfo.SetValue(entity, Guid.Empty); break;
@@ -414,8 +414,9 @@ namespace Torbetix.Connection
                 if (Col == null) sb.AppendLine(string.Format("{0} Değeri Propertyde Bulunamadı!", parameterName));
                 else
                 {
-                    // Only the first row read for the key is compared.
-                    object dbValue = dt.Rows[0][Col];
+                    // Only the first row read for the key is compared; with no row the database
+                    // side reads as Null.
+                    object dbValue = dt.Rows.Count > 0 ? dt.Rows[0][Col] : null;
                     string strDbValue = dbValue == null || dbValue == DBNull.Value ? "Null" : dbValue.ToString();
                     string strEntityValue = sqlParameters[i].Value == null || sqlParameters[i].Value == DBNull.Value ? "Null" : sqlParameters[i].Value.ToString();
                     if (string.IsNullOrWhiteSpace(strEntityValue))
@@ -485,7 +486,7 @@ namespace Torbetix.Connection
             try
             {
                 conn.Open();
-                return command.ExecuteReader();
+                return command.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (Exception)
             {
@@ -752,7 +753,7 @@ namespace Torbetix.Connection
                         case "Decimal": dr[j] = new decimal(0); break;
                         case "Int32": dr[j] = 0; break;
                         case "Int64": dr[j] = 0L; break;
-                        case "Float": dr[j] = 0f; break;
+                        case "Single": dr[j] = 0f; break;
                         case "String": dr[j] = ""; break;
                         case "DateTime": dr[j] = DateTime.Now; break;
                         case "Guid": dr[j] = Guid.Empty; break;
@@ -782,9 +783,10 @@ namespace Torbetix.Connection
                 }
                 else if (type.Equals(typeof(List<long>)))
                 {
-                    // List-typed properties are added whole, without the positive check.
+                    // List-typed properties are added whole, without the positive check; an unset
+                    // list adds nothing.
                     List<long> lst = (List<long>)propInfo.GetValue(entity);
-                    bolgeIds.AddRange(lst);
+                    if (lst != null) bolgeIds.AddRange(lst);
                 }
             }
             return bolgeIds;

@@ -131,6 +131,7 @@ namespace Torbetix.ControlShared
                 var etiket = getEtiketBilgi();
                 var frm = new frmFiyatEtiketIthal(etiket);
                 frm.ShowDialog();
+                frm.Dispose();
                 // The designer may change the saved settings, so they are read again and applied
                 // once the dialog closes.
                 UpdateMemos();

@@ -422,10 +422,13 @@ namespace Torbetix.ControlShared
                 if (ReferenceEquals(btn, BtnYazdir))
                 {
                     int adet = 1;
-                    // Empty or "0" prints one copy; any other text that is not an integer makes
-                    // Convert.ToInt32 throw.
-                    if (!string.IsNullOrWhiteSpace(TxtAdet.Text) && TxtAdet.Text != "0")
-                        adet = Convert.ToInt32(TxtAdet.Text);
+                    // Empty or "0" prints one copy; any other text that is not an integer is
+                    // refused with a message.
+                    if (!string.IsNullOrWhiteSpace(TxtAdet.Text) && TxtAdet.Text != "0" && !int.TryParse(TxtAdet.Text, out adet))
+                    {
+                        TorbetixDialog.Show("Lütfen Geçerli Bir Adet Giriniz", "Bilgilendirme", TorbetixDialog.Buttons.OK, TorbetixDialog.IconType.Information);
+                        return;
+                    }
 
                     _etiketBilgisi.Adet = adet;
 

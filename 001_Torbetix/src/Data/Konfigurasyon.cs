@@ -38,8 +38,7 @@ namespace Torbetix.Data
 
 
         /// <summary>
-        /// Generated once from the GLN and cached while non-empty. Saving new settings does not
-        /// clear it.
+        /// Generated once from the GLN and cached while non-empty. Saving new settings clears it.
         /// </summary>
         public String Token
         {
@@ -57,8 +56,8 @@ namespace Torbetix.Data
         }
 
         /// <summary>
-        /// Built once as "PharmacyName/Phone" and kept while non-empty, so a later save does not
-        /// rebuild it.
+        /// Built once as "PharmacyName/Phone" and kept while non-empty; saving new settings clears
+        /// it.
         /// </summary>
         public String EtiketFooter
         {
@@ -307,6 +306,7 @@ namespace Torbetix.Data
                 iniTorbetixAyar.IniWriteValue("TERCIH", "ECANEADIGORUNSUN", value.EczaneAdiGorunsun.GetValueOrDefault() && value.EczaneAdiGorunsun != null ? "1" : "0");
 
                 _torbetixAyar = value;
+                _token = _etiketFooter = null;
             }
         }
     }

@@ -401,10 +401,11 @@ namespace Torbetix.Data
                         var newreport = new DevExpress.XtraReports.UI.XtraReport();
                         newreport.ShowPrintMarginsWarning = false;
                         newreport.CreateDocument();
-                        // The same page set is added Adet times, so the merged job holds Adet
-                        // copies of the report's pages.
+                        // The report is laid out again for each copy, so the merged job holds Adet
+                        // copies, each with its own pages.
                         for (int i = 0; i < etiketBilgisi.Adet; i++)
                         {
+                            report.CreateDocument();
                             newreport.Pages.AddRange(report.Pages);
                         }
                         if (ayar.PrintMode == "PREVIEW1")

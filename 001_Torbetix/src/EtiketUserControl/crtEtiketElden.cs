@@ -28,7 +28,7 @@ namespace Torbetix.EtiketUserControl
                 { EmSatirBolum.BirSol , txt1SatirSol},
                 { EmSatirBolum.BirSag , txt1SatirSag},
                 
-                { EmSatirBolum.IkiSol , txt2Satir},
+                { EmSatirBolum.Iki , txt2Satir},
                 { EmSatirBolum.Uc , txt3Satir},
                 { EmSatirBolum.Dort ,txtBody},
                 { EmSatirBolum.Bes , txt5Satir}
@@ -200,6 +200,7 @@ namespace Torbetix.EtiketUserControl
                 var activeBilgi = getEtiketBilgi();
                 var newForm = new frmEldenEtiket(activeBilgi);
                 newForm.ShowDialog();
+                newForm.Dispose();
                 // Settings are reloaded after the designer closes, so layout changes made there
                 // show right away.
                 UpdateMemos();

@@ -261,6 +261,7 @@ namespace Torbetix.EtiketUserControl
 					EtiketBilgisi etiketBilgisi = getEtiketBilgi();
 					frmMedulaHesapEtiket frmEtiket = new frmMedulaHesapEtiket(etiketBilgisi);
 					frmEtiket.ShowDialog();
+					frmEtiket.Dispose();
 					// Settings are reloaded after the designer closes so that changed fonts and
 					// alignments show immediately.
 					UpdateMemos();

@@ -229,13 +229,13 @@ namespace Torbetix.EtiketUserControl
                 EtiketBilgisi _etiketBilgisi = getEtiketBilgi();
                 Forms.frmMedulaIlacEtiket frmMedulaEtiket = new Forms.frmMedulaIlacEtiket(_etiketBilgisi);
                 frmMedulaEtiket.ShowDialog();
+                frmMedulaEtiket.Dispose();
                 UpdateMemos();
             }
             else if (btn == btnTebUyari)
             {
-                // An empty pharmacist warning opens nothing; a null one still passes this check
-                // and opens the form with an empty warning.
-                if (_urunListeEtiketSorgu.uyariEczaci != "")
+                // An empty or missing pharmacist warning opens nothing.
+                if (!string.IsNullOrEmpty(_urunListeEtiketSorgu.uyariEczaci))
                 {
                     var eczaciUyari_Model = new List<Eczaci_Uyari_Model>();
                     eczaciUyari_Model.Add(new Eczaci_Uyari_Model()

@@ -70,7 +70,7 @@ namespace Torbetix.Forms
             // three rows for pharmacist warning, patient warning and recommended dose.
             foreach (var uyariList in final)
             {
-                if (!startCell.Contains(uyariList.IlacAdi))
+                if (!final.TakeWhile(f => f != uyariList).Any(f => f.IlacAdi == uyariList.IlacAdi))
                 {
                     if (uyariList.IlacAdi == single)
                     {
@@ -199,7 +199,7 @@ namespace Torbetix.Forms
             }
             foreach (var uyariList in Ronaldo)
             {
-                if (!startCell.Contains(uyariList.IlacAdi))
+                if (!Ronaldo.TakeWhile(f => f != uyariList).Any(f => f.IlacAdi == uyariList.IlacAdi))
                 {
                     // Only the highlight colour differs between the two branches. The cell content
                     // is the same.
@@ -235,6 +235,8 @@ namespace Torbetix.Forms
             }
             // Closes the table and document that were opened in startBold and startTable.
             startCell += "</table></body></html>";
+            // With navigation off the browser would refuse this second page after the first.
+            webBrowser1.AllowNavigation = true;
             webBrowser1.DocumentText = head + startBold + startTable + startCell;
         }
 

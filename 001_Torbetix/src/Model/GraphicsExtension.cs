@@ -110,6 +110,7 @@ namespace Torbetix.Model
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.DrawPath(pen, path);
             graphics.SmoothingMode = smoothingMode;
+            path.Dispose();
         }
 
         /// <summary>
@@ -131,6 +132,7 @@ namespace Torbetix.Model
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             graphics.FillPath(brush, path);
             graphics.SmoothingMode = smoothingMode;
+            path.Dispose();
         }
 
         public static void FillRoundedRectangle(this Graphics graphics, Brush brush, int x, int y, int width, int height, int radius)

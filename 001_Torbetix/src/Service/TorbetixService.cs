@@ -105,13 +105,11 @@ namespace Torbetix.Service
                     }
                     else if (torbetixFile.ft >= 10)
                     {
-                        string torbetixFileVersion = torbetixFile.fv.Replace(".", "");
-                        int torbetixFileVersionINT = Convert.ToInt32(torbetixFileVersion);
+                        Version torbetixFileVersion = new Version(torbetixFile.fv);
 
                         var fileVersionInfo = FileVersionInfo.GetVersionInfo(torbetixFilePath).FileVersion;
-                        string fileVersion = fileVersionInfo.Replace(".", "");
-                        int fileVersionINT = Convert.ToInt32(fileVersion);
-                        if (torbetixFileVersionINT > fileVersionINT)
+                        Version fileVersion = new Version(fileVersionInfo);
+                        if (torbetixFileVersion > fileVersion)
                         {
                             torbetixFile.fileChk = false; continue;
                         }

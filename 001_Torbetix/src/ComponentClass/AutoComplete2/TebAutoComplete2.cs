@@ -238,7 +238,8 @@ namespace Torbetix.ComponentClass.AutoComplete2
                 _cts.Dispose();
             }
             // Each tick gets a fresh token source; only the previous one is cancelled, so the
-            // await below is not itself cancelled.
+            // await below is not itself cancelled, but its result is dropped once a newer tick has
+            // cancelled it or the control is gone.
             _cts = new CancellationTokenSource();
             var ct = _cts.Token;
 
@@ -248,6 +249,7 @@ namespace Torbetix.ComponentClass.AutoComplete2
             if (ct.IsCancellationRequested) return; // kullanıcı yeniden yazdıysa çık
 
             var sonuc = await DataProviderFactory.Current.getUrunListByUrunAdi(normalized, 20);
+            if (ct.IsCancellationRequested || IsDisposed) return;
             if (!sonuc.Status)
             {
                 Console.WriteLine("Veritabanında Ürün Listesi Çekilemiyor");

@@ -57,16 +57,17 @@ namespace Torbetix.ComponentClass.Karekod
                         countDayMonth = System.DateTime.DaysInMonth(int.Parse(groups[5].ToString()), int.Parse(groups[4].ToString()));
                     else
                         countDayMonth = System.DateTime.DaysInMonth(int.Parse(groups[3].ToString()), int.Parse(groups[4].ToString()));
-                    // The date is rebuilt as day.month.year text and parsed with the current
-                    // culture, so the result depends on the machine's date format.
-                    string time = (groups[3].ToString() != "00") ? System.DateTime.Parse(((groups[5].ToString()!="00")? groups[5].ToString():countDayMonth.ToString()) + "." + groups[4] + "." + groups[3]).ToString("dd/MM/yyyy") : System.DateTime.Parse(countDayMonth + "." + groups[4] + "." + groups[5]).ToString("dd/MM/yyyy");
+                    // The date is rebuilt as day.month.year text and parsed as tr-TR, so the
+                    // result does not depend on the machine's date format.
+                    var tr = System.Globalization.CultureInfo.GetCultureInfo("tr-TR");
+                    string time = (groups[3].ToString() != "00") ? System.DateTime.Parse(((groups[5].ToString()!="00")? groups[5].ToString():countDayMonth.ToString()) + "." + groups[4] + "." + groups[3], tr).ToString("dd/MM/yyyy", tr) : System.DateTime.Parse(countDayMonth + "." + groups[4] + "." + groups[5], tr).ToString("dd/MM/yyyy", tr);
                     this.GTIN = Gtin_2;
                     this.ITS_GTIN = ITS_GTIN;
-                    this.ExpiryDate = Convert.ToDateTime(time).ToString("yyMMdd");
+                    this.ExpiryDate = Convert.ToDateTime(time, tr).ToString("yyMMdd");
                     this.BatchNo = batchNo;
                     this.PackageCode = PackageCode;
-                    this.ExpirationDate = Convert.ToDateTime(time);
-                    this.OrjExpiryDate = Convert.ToDateTime(time).ToString("dd/MM/yyyy");
+                    this.ExpirationDate = Convert.ToDateTime(time, tr);
+                    this.OrjExpiryDate = Convert.ToDateTime(time, tr).ToString("dd/MM/yyyy");
                 }
                 catch (Exception ex)
                 {

@@ -211,7 +211,7 @@ namespace Torbetix.Data.Welvotro
         {
             try
             {
-                var dt = await WelvotroDataHelper.CallAsync("medula.medula_recete_getir_prc");
+                var dt = await WelvotroDataHelper.CallAsync("medula.medula_recete_getir_prc", new NpgsqlParameter() { Value = receteNo });
 
                 var r = dt.Rows[0];
 
