@@ -220,7 +220,7 @@ namespace ZalleTra.Tasarimlar
             // combined.
             if (baslik.ustu_cizgili == true)
             {
-                barkodfont = new Font(baslik.font_name, baslik.font_boyut, FontStyle.Strikeout);
+                barkodfont = new Font(baslik.font_name, baslik.font_boyut, barkodfont.Style | FontStyle.Strikeout);
             }
             bool koyu = false;
             if (baslik.arkasi_koyu == true)
@@ -266,7 +266,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (body.ustu_cizgili == true)
             {
-                bodyfont = new Font(body.font_name, body.font_boyut, FontStyle.Strikeout);
+                bodyfont = new Font(body.font_name, body.font_boyut, bodyfont.Style | FontStyle.Strikeout);
             }
             if (body.arkasi_koyu == true)
             {
@@ -309,7 +309,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (alt.ustu_cizgili == true)
             {
-                altfont = new Font(alt.font_name, alt.font_boyut, FontStyle.Strikeout);
+                altfont = new Font(alt.font_name, alt.font_boyut, altfont.Style | FontStyle.Strikeout);
             }
             if (alt.arkasi_koyu == true)
             {
@@ -349,7 +349,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (foter.ustu_cizgili == true)
             {
-                foterfont = new Font(foter.font_name, foter.font_boyut, FontStyle.Strikeout);
+                foterfont = new Font(foter.font_name, foter.font_boyut, foterfont.Style | FontStyle.Strikeout);
             }
             if (foter.arkasi_koyu == true)
             {

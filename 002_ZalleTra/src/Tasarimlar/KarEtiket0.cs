@@ -35,7 +35,7 @@ namespace ZalleTra.Tasarimlar
             if (_1Satir.alti_cizgili == true)
                 _fnSatir1 = new Font(_1Satir.font_name, _1Satir.font_boyut, FontStyle.Underline);
             if (_1Satir.ustu_cizgili == true)
-                _fnSatir1 = new Font(_1Satir.font_name, _1Satir.font_boyut, FontStyle.Strikeout);
+                _fnSatir1 = new Font(_1Satir.font_name, _1Satir.font_boyut, _fnSatir1.Style | FontStyle.Strikeout);
 
             bool _arkaplan_ = false;
             if (_1Satir.arkasi_koyu == true)
@@ -76,7 +76,7 @@ namespace ZalleTra.Tasarimlar
             if (_2Satir.alti_cizgili == true)
                 _fnSatir2 = new Font(_2Satir.font_name, _2Satir.font_boyut, FontStyle.Underline);
             if (_2Satir.ustu_cizgili == true)
-                _fnSatir2 = new Font(_2Satir.font_name, _2Satir.font_boyut, FontStyle.Strikeout);
+                _fnSatir2 = new Font(_2Satir.font_name, _2Satir.font_boyut, _fnSatir2.Style | FontStyle.Strikeout);
             if (_2Satir.arkasi_koyu == true)
                 _arkaplan_ = true;
 
@@ -111,7 +111,7 @@ namespace ZalleTra.Tasarimlar
             if (_3Satir.alti_cizgili == true)
                 _fnSatir3 = new Font(_3Satir.font_name, _3Satir.font_boyut, FontStyle.Underline);
             if (_3Satir.ustu_cizgili == true)
-                _fnSatir3 = new Font(_3Satir.font_name, _3Satir.font_boyut, FontStyle.Strikeout);
+                _fnSatir3 = new Font(_3Satir.font_name, _3Satir.font_boyut, _fnSatir3.Style | FontStyle.Strikeout);
             if (_3Satir.arkasi_koyu == true)
                 _arkaplan_ = true;
 
@@ -144,7 +144,7 @@ namespace ZalleTra.Tasarimlar
             if (_4Satir.alti_cizgili == true)
                 _fnSatir4 = new Font(_4Satir.font_name, _4Satir.font_boyut, FontStyle.Underline);
             if (_4Satir.ustu_cizgili == true)
-                _fnSatir4 = new Font(_4Satir.font_name, _4Satir.font_boyut, FontStyle.Strikeout);
+                _fnSatir4 = new Font(_4Satir.font_name, _4Satir.font_boyut, _fnSatir4.Style | FontStyle.Strikeout);
             if (_4Satir.arkasi_koyu == true)
                 _arkaplan_ = true;
 

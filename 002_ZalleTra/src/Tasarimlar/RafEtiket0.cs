@@ -183,7 +183,7 @@ namespace ZalleTra.Tasarimlar
             {
                 // This is checked after underline and builds a new font, so when both flags are
                 // set only strikeout appears.
-                row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, FontStyle.Strikeout);
+                row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, row1Font.Style | FontStyle.Strikeout);
             }
             // arkasi_koyu gives white text on a black fill, not a bold font.
             if (SatirSatir1.arkasi_koyu == true)
@@ -226,7 +226,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir2.ustu_cizgili == true)
             {
-                row2Font = new Font(SatirSatir2.font_name, SatirSatir2.font_boyut, FontStyle.Strikeout);
+                row2Font = new Font(SatirSatir2.font_name, SatirSatir2.font_boyut, row2Font.Style | FontStyle.Strikeout);
             }
             if (SatirSatir2.arkasi_koyu == true)
             {
@@ -267,7 +267,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir3_Sol.ustu_cizgili == true)
             {
-                row3SolFont = new Font(SatirSatir3_Sol.font_name, SatirSatir3_Sol.font_boyut, FontStyle.Strikeout);
+                row3SolFont = new Font(SatirSatir3_Sol.font_name, SatirSatir3_Sol.font_boyut, row3SolFont.Style | FontStyle.Strikeout);
             }
             if (SatirSatir3_Sol.arkasi_koyu == true)
             {
@@ -305,7 +305,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir3_Sag.ustu_cizgili == true)
             {
-                row3SagFont = new Font(SatirSatir3_Sag.font_name, SatirSatir3_Sag.font_boyut, FontStyle.Strikeout);
+                row3SagFont = new Font(SatirSatir3_Sag.font_name, SatirSatir3_Sag.font_boyut, row3SagFont.Style | FontStyle.Strikeout);
             }
             if (SatirSatir3_Sag.arkasi_koyu == true)
             {
@@ -343,7 +343,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir4.ustu_cizgili == true)
             {
-                row4Font = new Font(SatirSatir4.font_name, SatirSatir4.font_boyut, FontStyle.Strikeout);
+                row4Font = new Font(SatirSatir4.font_name, SatirSatir4.font_boyut, row4Font.Style | FontStyle.Strikeout);
             }
             if (SatirSatir4.arkasi_koyu == true)
             {

@@ -98,7 +98,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir1.ustu_cizgili == true)
             {
-                row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, FontStyle.Strikeout);
+                row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, row1Font.Style | FontStyle.Strikeout);
             }
             if (SatirSatir1.arkasi_koyu == true)
             {
