@@ -21,6 +21,9 @@ namespace ZalleTra.Model
 
             List<HastaUrunIlac> ilacliste = new List<HastaUrunIlac>();
             HastaBilgiFisiModel m = new HastaBilgiFisiModel();
+            // Turkish number format uses "," as the decimal separator and "." for grouping, so
+            // "1.234,56" parses to 1234.56.
+            var provider = CultureInfo.GetCultureInfo("tr-TR");
             var adasd1 = browser.Document.GetElementById("f:tbl1").All;
             var tables1 = adasd1.Cast<HtmlElement>().Where(k => k.TagName == "TD");
             var tables = tables1.Cast<HtmlElement>().Where(k => k.InnerHtml.Contains("f:tbl1"));
@@ -80,7 +83,7 @@ namespace ZalleTra.Model
                     if (t8.InnerText != null)
                     {
                         // Parsed as tr-TR, as the page writes it, whatever the machine settings.
-                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
+                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), provider);
                     }
                 }
                 if (t10 != null)
@@ -88,7 +91,7 @@ namespace ZalleTra.Model
                     if (t10.InnerText != null)
                     {
                         // Parsed as tr-TR; throws if the text is not a date.
-                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
+                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), provider);
                     }
                 }
                 // A row is added only when its name cell t6 exists with text. Rows without a name
@@ -103,9 +106,6 @@ namespace ZalleTra.Model
             }
 
             var divtolpay = browser.Document.GetElementById("f:box42").All;
-            // Turkish number format uses "," as the decimal separator and "." for grouping, so
-            // "1.234,56" parses to 1234.56.
-            var provider = CultureInfo.GetCultureInfo("tr-TR");
             var temel = divtolpay.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (HtmlElement tt in temel)
             {
@@ -235,6 +235,9 @@ namespace ZalleTra.Model
 
             List<HastaUrunIlac> ilacliste = new List<HastaUrunIlac>();
             HastaBilgiFisiModel m = new HastaBilgiFisiModel();
+            // Turkish number format uses "," as the decimal separator and "." for grouping, so
+            // "1.234,56" parses to 1234.56.
+            var provider = CultureInfo.GetCultureInfo("tr-TR");
             var adasd1 = browser.Document.GetElementById("f:tbl1").All;
             var tables1 = adasd1.Cast<HtmlElement>().Where(k => k.TagName == "TD");
             var tables = tables1.Cast<HtmlElement>().Where(k => k.InnerHtml.Contains("f:tbl1"));
@@ -284,14 +287,14 @@ namespace ZalleTra.Model
                 {
                     if (t8.InnerText != null)
                     {
-                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
+                        ilac.FiyatFarki = Convert.ToDecimal(t8.InnerText.ToString(), provider);
                     }
                 }
                 if (t10 != null)
                 {
                     if (t10.InnerText != null)
                     {
-                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), CultureInfo.GetCultureInfo("tr-TR"));
+                        ilac.IlacBitisTarihi = DateTime.Parse(t10.InnerText.ToString(), provider);
                     }
                 }
                 if (t6 != null)
@@ -304,7 +307,6 @@ namespace ZalleTra.Model
             }
 
             var divtolpay = browser.Document.GetElementById("f:box42").All;
-            var provider = CultureInfo.GetCultureInfo("tr-TR");
             var temel = divtolpay.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (HtmlElement tt in temel)
             {
