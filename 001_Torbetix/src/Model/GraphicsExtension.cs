@@ -32,8 +32,8 @@ namespace Torbetix.Model
             // meet or overlap. Example: 100x40 with radius 20 turns into a capsule.
             if (radius >= Math.Min(rectangle.Width, rectangle.Height) / 2.0) return GenerateCapsule(graphics, rectangle);
 
-            float num = radius * 2f;
-            SizeF size = new SizeF(num, num);
+            float diameter = radius * 2f;
+            SizeF size = new SizeF(diameter, diameter);
             RectangleF rect = new RectangleF(rectangle.Location, size);
             // Arcs run clockwise: top-left 180-270, top-right 270-360, bottom-right 0-90,
             // bottom-left 90-180. The path joins the end of one arc to the start of the next with
@@ -41,9 +41,9 @@ namespace Torbetix.Model
             graphicsPath.AddArc(rect, 180f, 90f);
             // The same corner square is moved in turn: right, then down, then left. Changing the
             // order would put arcs on the wrong corners.
-            rect.X = rectangle.Right - num;
+            rect.X = rectangle.Right - diameter;
             graphicsPath.AddArc(rect, 270f, 90f);
-            rect.Y = rectangle.Bottom - num;
+            rect.Y = rectangle.Bottom - diameter;
             graphicsPath.AddArc(rect, 0f, 90f);
             rect.X = rectangle.Left;
             graphicsPath.AddArc(rect, 90f, 90f);
@@ -57,27 +57,27 @@ namespace Torbetix.Model
         /// </summary>
         private static GraphicsPath GenerateCapsule(this Graphics graphics, RectangleF baseRect)
         {
-            float num;
+            float diameter;
             RectangleF rect;
             GraphicsPath graphicsPath = new GraphicsPath();
             try
             {
                 if (baseRect.Width > baseRect.Height)
                 {
-                    num = baseRect.Height;
-                    SizeF size = new SizeF(num, num);
+                    diameter = baseRect.Height;
+                    SizeF size = new SizeF(diameter, diameter);
                     rect = new RectangleF(baseRect.Location, size);
                     graphicsPath.AddArc(rect, 90f, 180f);
-                    rect.X = baseRect.Right - num;
+                    rect.X = baseRect.Right - diameter;
                     graphicsPath.AddArc(rect, 270f, 180f);
                 }
                 else if (baseRect.Width < baseRect.Height)
                 {
-                    num = baseRect.Width;
-                    SizeF size = new SizeF(num, num);
+                    diameter = baseRect.Width;
+                    SizeF size = new SizeF(diameter, diameter);
                     rect = new RectangleF(baseRect.Location, size);
                     graphicsPath.AddArc(rect, 180f, 180f);
-                    rect.Y = baseRect.Bottom - num;
+                    rect.Y = baseRect.Bottom - diameter;
                     graphicsPath.AddArc(rect, 0f, 180f);
                 }
                 else
