@@ -315,10 +315,9 @@ namespace Torbetix.Connection
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < sqlParameters.Length; i++)
             {
-                var index = i;
                 // A parameter named "@Original_X" is matched to the property X by exact,
                 // case-sensitive name.
-                string parameterName = sqlParameters[index].ParameterName.Replace("@Original_", "");
+                string parameterName = sqlParameters[i].ParameterName.Replace("@Original_", "");
                 var propInfo = pi.Where(t => t.Name == parameterName).FirstOrDefault();
                 if (propInfo == null) sb.AppendLine(string.Format("{0} Değeri Propertyde Bulunamadı!", parameterName));
                 else
@@ -390,26 +389,25 @@ namespace Torbetix.Connection
                 return sb.ToString();
             }
             sb.AppendLine("<<<<< Database Fileds >>>>>");
-            string str = dt.Columns.Cast<DataColumn>().Aggregate("", (current, column) => current + string.Format("{0} - ", column.ColumnName));
+            string columnNames = dt.Columns.Cast<DataColumn>().Aggregate("", (current, column) => current + string.Format("{0} - ", column.ColumnName));
             // This drops the trailing " - " (3 characters). For example, "Id - Ad - " becomes "Id
             // - Ad". The column count is above zero here, so the string is at least 3 characters
             // long.
-            str = str.Remove(str.Length - 3);
-            sb.AppendLine(str).AppendLine();
+            columnNames = columnNames.Remove(columnNames.Length - 3);
+            sb.AppendLine(columnNames).AppendLine();
             sb.AppendLine("<<<<< Database Fileds End>>>>>").AppendLine();
 
             sb.AppendLine("<<<<< Entity&Parameter Fileds >>>>>");
-            string str2 = sqlParameters.Aggregate("", (current, parameter) => current + string.Format("{0} - ", parameter.ParameterName.Replace("@Original_", "")));
-            // The public overloads reject an empty parameter array, so str2 is never shorter than
-            // 3 characters here.
-            str2 = str2.Remove(str2.Length - 3);
-            sb.AppendLine(str2).AppendLine();
+            string parameterNames = sqlParameters.Aggregate("", (current, parameter) => current + string.Format("{0} - ", parameter.ParameterName.Replace("@Original_", "")));
+            // The public overloads reject an empty parameter array, so parameterNames is never
+            // shorter than 3 characters here.
+            parameterNames = parameterNames.Remove(parameterNames.Length - 3);
+            sb.AppendLine(parameterNames).AppendLine();
             sb.AppendLine("<<<<< Entity&Parameter Fileds End>>>>>").AppendLine();
             sb.AppendLine("<<<<< Different Fields >>>>>").AppendLine();
             for (int i = 0; i < sqlParameters.Length; i++)
             {
-                var index = i;
-                string parameterName = sqlParameters[index].ParameterName.Replace("@Original_", "");
+                string parameterName = sqlParameters[i].ParameterName.Replace("@Original_", "");
                 var Col = dt.Columns.Cast<DataColumn>().Where(t => t.ColumnName == parameterName).FirstOrDefault();
                 if (Col == null) sb.AppendLine(string.Format("{0} Değeri Propertyde Bulunamadı!", parameterName));
                 else
