@@ -8,43 +8,43 @@ namespace Torbetix.ComponentClass.AutoComplete.Bilgi
     public class pAutoComplete
     {
 
-        string Dx;
-        string Dy;
-        string Dz;
-        int Ea;
-        int Eb;
+        string _gln;
+        string _barkod;
+        string _hastaAdi;
+        int _stokMiktar;
+        int _tipId;
 
         /// <summary>
         /// Each property only stores and returns its backing field, with no validation.
         /// </summary>
         public String gln
         {
-            get { return Dx; }
-            set { Dx = value; }
+            get { return _gln; }
+            set { _gln = value; }
         }
 
         public String Barkod
         {
-            get { return Dy; }
-            set { Dy = value; }
+            get { return _barkod; }
+            set { _barkod = value; }
         }
 
         public String HastaAdi
         {
-            get { return Dz; }
-            set { Dz = value; }
+            get { return _hastaAdi; }
+            set { _hastaAdi = value; }
         }
 
         public int StokMiktar
         {
-            get { return Ea; }
-            set { Ea = value; }
+            get { return _stokMiktar; }
+            set { _stokMiktar = value; }
         }
 
         public int tipId
         {
-            get { return Eb; }
-            set { Eb = value; }
+            get { return _tipId; }
+            set { _tipId = value; }
         }
     }
 }
