@@ -31,13 +31,12 @@ namespace Torbetix.ComponentClass.AutoComplete2
         private CancellationTokenSource _cts;
         private bool _loadedOnce;
         public string arama = "";
-        private string t = "";
-        private List<DbUrunDto> f = new List<DbUrunDto>();
+        private string _sonArama = "";
         int TIMER = 500;
 
         public TebAutoComplete2()
         {
-            t = "";
+            _sonArama = "";
             InitializeComponent();
             Properties.NullText = "Ürün Adı veya Barkod Giriniz";
             Properties.PopupSizeable = true;
@@ -326,7 +325,7 @@ namespace Torbetix.ComponentClass.AutoComplete2
                 return;
             }
             // Remembers the last explicit search text.
-            t = searchText;
+            _sonArama = searchText;
 
             // metindeki 'i' harfleri büyük 'I' harfi ile değiştirilecek
             var normalized = TurkceFiltrele(searchText);
