@@ -41,9 +41,7 @@ namespace Torbetix.Data.Extension
             if (etiket.fontStrikeout == true) fs |= FontStyle.Strikeout;
             if (etiket.fontBold == true) fs |= FontStyle.Bold;
             if (etiket.fontItalic == true) fs |= FontStyle.Italic;
-            // Size is converted to a whole number, so fractional sizes are rounded (10.5 gives 10,
-            // banker's rounding) before the font is built.
-            Font fnt = new Font(etiket.fontName, System.Convert.ToInt32(etiket.fontSize), fs);
+            Font fnt = new Font(etiket.fontName, etiket.fontSize, fs);
             label.Font = fnt;
 
             // Alignment
