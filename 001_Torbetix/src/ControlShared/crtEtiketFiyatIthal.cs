@@ -93,7 +93,7 @@ namespace Torbetix.ControlShared
             // An empty box or exactly "0" gives one copy; "00", or text too large for Int32, goes
             // on to Convert.ToInt32 as it stands.
             int adet = 1;
-            if (txtAdet.Text.Length > 0 && txtAdet.Text.ToString() != "0")
+            if (txtAdet.Text.Length > 0 && txtAdet.Text != "0")
                 adet = Convert.ToInt32(txtAdet.Text);
 
             _etiketBilgisi.Adet = adet;

@@ -74,7 +74,7 @@ namespace Torbetix.ControlShared
             // An empty count or "0" falls back to one copy. For example, "5" gives 5 and "" gives
             // 1. Convert.ToInt32 throws on text that is not an integer.
             int adet = 1;
-            if (txtAdet.Text.Length > 0 && txtAdet.Text.ToString() != "0")
+            if (txtAdet.Text.Length > 0 && txtAdet.Text != "0")
                 adet = Convert.ToInt32(txtAdet.Text);
             _etiketBilgisi.Adet = adet;
             return _etiketBilgisi;

@@ -280,7 +280,7 @@ namespace Torbetix.EtiketUserControl
             // An empty box or "0" prints one copy. The numeric "d" mask keeps any other text to
             // whole digits.
             int adet = 1;
-            if (txtAdet.Text.Length > 0 && txtAdet.Text.ToString() != "0") adet = Convert.ToInt32(txtAdet.Text);
+            if (txtAdet.Text.Length > 0 && txtAdet.Text != "0") adet = Convert.ToInt32(txtAdet.Text);
             _etiketBilgisi.Adet = adet;
             return _etiketBilgisi;
         }

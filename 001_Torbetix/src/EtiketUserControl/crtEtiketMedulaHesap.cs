@@ -336,7 +336,7 @@ namespace Torbetix.EtiketUserControl
 
 			int adet = 1;
 			// An empty count or "0" falls back to a single copy; "3" prints 3.
-			if (txtAdet.Text.Length > 0 && txtAdet.Text.ToString() != "0") adet = Convert.ToInt32(txtAdet.Text);
+			if (txtAdet.Text.Length > 0 && txtAdet.Text != "0") adet = Convert.ToInt32(txtAdet.Text);
 			_etiketBilgisi.Adet = adet;
 
 			return _etiketBilgisi;

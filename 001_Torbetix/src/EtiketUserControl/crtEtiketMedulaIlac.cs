@@ -282,7 +282,7 @@ namespace Torbetix.EtiketUserControl
             _etiketBilgisi.Satirlar.Where(q => q.rowName == EmSatirBolum.Bes).FirstOrDefault().defaultText = txt5Satir.Text;
             var adet = 1;
             // An empty box or "0" falls back to one copy, so a print never asks for zero labels.
-            if (txtAdet.Text.Length > 0 && txtAdet.Text.ToString() != "0")
+            if (txtAdet.Text.Length > 0 && txtAdet.Text != "0")
                 adet = Convert.ToInt32(txtAdet.Text);
             _etiketBilgisi.Adet = adet;
             return _etiketBilgisi;
