@@ -68,8 +68,7 @@ namespace Torbetix.Data
                     return Response<NoResponse>.Fail("Token alınamadı: " + ex.Message);
                 }
 
-                string response = await GetEtiket.EtiketVerisiGetir(requestList, token);
-                string json = response;
+                string json = await GetEtiket.EtiketVerisiGetir(requestList, token);
                 Torbetix.Model.UrunListeEtiketSorguList parsed = JsonConvert.DeserializeObject<Torbetix.Model.UrunListeEtiketSorguList>(json);
                 // Items are matched to service results by barcode. The first match wins on
                 // duplicates, and items with no match keep their fields and label text unchanged.
