@@ -65,11 +65,10 @@ namespace Torbetix
 
                 // The input is a run of [ ... ] blocks. Each non-empty block tagged both "Medula"
                 // and "ILAC" is one medicine, and it feeds both lists in the same order.
-                List<string> listIlacMetni = BilgiArr.Split('[', ']').Where(p => p.ToString() != "" && p.ToString().Contains("Medula") && p.ToString().Contains("ILAC")).ToList();
+                List<string> listIlacMetni = BilgiArr.Split('[', ']').Where(p => p != "" && p.Contains("Medula") && p.Contains("ILAC")).ToList();
                 foreach (var item in listIlacMetni)
                 {
-                    var item1 = item;
-                    IlacParseDto ilacparse = item1.ToIlacParse();
+                    IlacParseDto ilacparse = item.ToIlacParse();
                     _urunList.Add(new UrunDozDozajInput(ilacparse));
                     _ilacBitimTarihList.Add(new IlacBitimTarih(ilacparse));
                 }
@@ -84,11 +83,10 @@ namespace Torbetix
                 _ReceteNo = _maliyetFyt != null ? _maliyetFyt.ReceteNo : "";
 
                 // Same block rule as the Welvotro branch, but blocks are tagged "SagTikMedula".
-                List<string> listIlacMetni = BilgiArr.Split('[', ']').Where(p => p.ToString() != "" && p.ToString().Contains("SagTikMedula") && p.ToString().Contains("ILAC")).ToList();
+                List<string> listIlacMetni = BilgiArr.Split('[', ']').Where(p => p != "" && p.Contains("SagTikMedula") && p.Contains("ILAC")).ToList();
                 foreach (var item in listIlacMetni)
                 {
-                    var item1 = item;
-                    IlacParseDto ilacparse = item1.ToIlacParse();
+                    IlacParseDto ilacparse = item.ToIlacParse();
                     _urunList.Add(new UrunDozDozajInput(ilacparse));
                     _ilacBitimTarihList.Add(new IlacBitimTarih(ilacparse));
                 }
