@@ -118,7 +118,7 @@ namespace Torbetix
         {
             Extensions.WriteLog("01");
             //musteri informasyonu
-            var webApiUrl = Konfigurasyon.GetInstance().Token;
+            var token = Konfigurasyon.GetInstance().Token;
 
             // Clears labels kept from an earlier popup before the new query fills them.
             EtiketRol.Clear();
@@ -126,17 +126,17 @@ namespace Torbetix
             {
                 //yukle
                 Extensions.WriteLog("02");
-                string resultString = await GetEtiket.EtiketVerisiGetir(Urunlist, webApiUrl);
+                string resultString = await GetEtiket.EtiketVerisiGetir(Urunlist, token);
                 try
                 {
                     Extensions.WriteLog("03");
-                    UrunListeEtiketSorguList graphqlRequest2 = JsonConvert.DeserializeObject<UrunListeEtiketSorguList>(resultString);
+                    UrunListeEtiketSorguList etiketListe = JsonConvert.DeserializeObject<UrunListeEtiketSorguList>(resultString);
 
                     // A response whose list is null tells the user no label data was found. Parse
                     // or network errors are only logged, and the medicine panel stays empty.
-                    if (graphqlRequest2.UrunListeEtiketSorgu != null)
+                    if (etiketListe.UrunListeEtiketSorgu != null)
                     {
-                        EtiketYukleListe2(graphqlRequest2, IlacBitimTarihList);
+                        EtiketYukleListe(etiketListe, IlacBitimTarihList);
                     }
                     else
                     {
@@ -157,10 +157,10 @@ namespace Torbetix
             Extensions.WriteLog("04");
         }
 
-        private void EtiketYukleListe2(UrunListeEtiketSorguList graphqlRequest, List<IlacBitimTarih> ilacBitimTarihList)
+        private void EtiketYukleListe(UrunListeEtiketSorguList etiketListe, List<IlacBitimTarih> ilacBitimTarihList)
         {
             Extensions.WriteLog("01 - ");
-            foreach (UrunListeEtiketSorgu item in graphqlRequest.UrunListeEtiketSorgu)
+            foreach (UrunListeEtiketSorgu item in etiketListe.UrunListeEtiketSorgu)
             {
                 // One control per returned row. The controls take the expiry list to match against
                 // each row.
@@ -245,11 +245,11 @@ namespace Torbetix
                     // reported.
                     if (jsonResult.Status)
                     {
-                        var addBillCategory = await PrintOperation.PrintBilgiFisi(jsonResult.Data.satis_id);
-                        if (!(addBillCategory.Status))
+                        var fisSonuc = await PrintOperation.PrintBilgiFisi(jsonResult.Data.satis_id);
+                        if (!(fisSonuc.Status))
                         {
-                            Extensions.WriteLog("Bilgi Fişi Yazdıralamadı :" + addBillCategory.Aciklama);
-                            MessageBox.Show("Bilgi Fişi Yazdıralamadı :" + addBillCategory.Aciklama);
+                            Extensions.WriteLog("Bilgi Fişi Yazdıralamadı :" + fisSonuc.Aciklama);
+                            MessageBox.Show("Bilgi Fişi Yazdıralamadı :" + fisSonuc.Aciklama);
                         }
                     }
                 }
