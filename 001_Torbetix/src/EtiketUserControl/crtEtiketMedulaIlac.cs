@@ -110,7 +110,7 @@ namespace Torbetix.EtiketUserControl
             txt2SatirSag.Text = ilacBitisTarihFormatted;
             // From here on item is used without a null check, so this constructor needs a non-null
             // item even though the lines above tolerate null.
-            txt3Satir.Text = (item.kullanimAmaci);
+            txt3Satir.Text = item.kullanimAmaci;
             // The body joins preparation/usage, usage warning and treatment scheme, with a line
             // break only between parts that are not empty; for example, an empty usage text and a
             // warning "A" gives just "A".
@@ -223,11 +223,10 @@ namespace Torbetix.EtiketUserControl
             }
             else if (btn == btnDizayn)
             {
-                // This local hides the field of the same name, though getEtiketBilgi returns that
-                // field, so the design form edits the shared object; afterwards the layout is
-                // fetched again.
-                EtiketBilgisi _etiketBilgisi = getEtiketBilgi();
-                Forms.frmMedulaIlacEtiket frmMedulaEtiket = new Forms.frmMedulaIlacEtiket(_etiketBilgisi);
+                // getEtiketBilgi returns the field itself, so the design form edits the shared
+                // object; afterwards the layout is fetched again.
+                EtiketBilgisi etiketBilgisi = getEtiketBilgi();
+                Forms.frmMedulaIlacEtiket frmMedulaEtiket = new Forms.frmMedulaIlacEtiket(etiketBilgisi);
                 frmMedulaEtiket.ShowDialog();
                 frmMedulaEtiket.Dispose();
                 UpdateMemos();
@@ -252,8 +251,8 @@ namespace Torbetix.EtiketUserControl
             }
             else if (btn == btnPrint)
             {
-                EtiketBilgisi _etiketBilgisi = getEtiketBilgi();
-                Response<NoResponse> printResult = await PrintOperation.Print(_etiketBilgisi);
+                EtiketBilgisi etiketBilgisi = getEtiketBilgi();
+                Response<NoResponse> printResult = await PrintOperation.Print(etiketBilgisi);
                 if (!printResult.Status)
                 {
                     TorbetixDialog.Show(printResult.Aciklama, "Bilgilendirme", TorbetixDialog.Buttons.OK, TorbetixDialog.IconType.Information);
