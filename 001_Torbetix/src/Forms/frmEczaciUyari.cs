@@ -20,7 +20,7 @@ namespace Torbetix.Forms
             InitializeComponent();
             var ilacAdi = $"• <b>{uyari}</b>";
             SingleUyari = single;
-            List<Eczaci_Uyari_Model> Ronaldo = new List<Eczaci_Uyari_Model>();
+            List<Eczaci_Uyari_Model> birlesikUyariList = new List<Eczaci_Uyari_Model>();
             string startCell = "";
             string head = "<!DOCTYPE html><html><head><style>" +
                           "#customers                   {font-family: 'Verdana', Arial, Geneva, sans-serif;border-collapse: collapse;width: 100%;}" +
@@ -166,7 +166,7 @@ namespace Torbetix.Forms
         /// </summary>
         public void IlacYukle(List<Eczaci_Uyari_Model> _uyariModel, string single)
         {
-            List<Eczaci_Uyari_Model> Ronaldo = new List<Eczaci_Uyari_Model>();
+            List<Eczaci_Uyari_Model> birlesikUyariList = new List<Eczaci_Uyari_Model>();
             string startCell = "";
             string head = "<!DOCTYPE html><html><head><style>" +
                           "#customers                   {font-family: 'Verdana', Arial, Geneva, sans-serif;border-collapse: collapse;width: 100%;}" +
@@ -195,11 +195,11 @@ namespace Torbetix.Forms
                 // Overwrites HastaUyari on an object in the caller's list. After this call, that
                 // item holds the combined patient warnings for its medicine.
                 ilacAdList.HastaUyari = ilacAdListHastaUyari;
-                Ronaldo.Add(ilacAdList);
+                birlesikUyariList.Add(ilacAdList);
             }
-            foreach (var uyariList in Ronaldo)
+            foreach (var uyariList in birlesikUyariList)
             {
-                if (!Ronaldo.TakeWhile(f => f != uyariList).Any(f => f.IlacAdi == uyariList.IlacAdi))
+                if (!birlesikUyariList.TakeWhile(f => f != uyariList).Any(f => f.IlacAdi == uyariList.IlacAdi))
                 {
                     // Only the highlight colour differs between the two branches. The cell content
                     // is the same.
