@@ -356,8 +356,8 @@ namespace Torbetix.Data.Welvotro
                 decimal rec_kat_pay_elden = r.SafeDecimal("rec_kat_pay_elden");
                 decimal il_kat_pay_tutar = r.SafeDecimal("il_kat_pay_tutar");
                 decimal fiyat_farki = r.SafeDecimal("fiyat_farki");
-                decimal is_maastan_kat_pay_maastan = 0;
-                decimal is_maastan_kat_pay_eldem = 0;
+                decimal il_kat_pay_maastan = 0;
+                decimal il_kat_pay_elden = 0;
 
 
 
@@ -368,7 +368,7 @@ namespace Torbetix.Data.Welvotro
                     dbRapor.il_kat_pay_tutar_maas = il_kat_pay_tutar.ToString("n2", culture);
 
 
-                    is_maastan_kat_pay_maastan = il_kat_pay_tutar;
+                    il_kat_pay_maastan = il_kat_pay_tutar;
 
 
                 }
@@ -378,13 +378,13 @@ namespace Torbetix.Data.Welvotro
                     dbRapor.il_kat_pay_tutar_elden = il_kat_pay_tutar.ToString("n2", culture);
 
 
-                    is_maastan_kat_pay_eldem = il_kat_pay_tutar;
+                    il_kat_pay_elden = il_kat_pay_tutar;
 
                 }
 
 
-                dbRapor.toplam_elden = (is_maastan_kat_pay_eldem + fiyat_farki + mua_kat_pay_elden + rec_kat_pay_elden).ToString("n2", culture);
-                dbRapor.toplam_maastan = (is_maastan_kat_pay_maastan + mua_kat_pay_maas + rec_kat_pay_maas).ToString("n2", culture);
+                dbRapor.toplam_elden = (il_kat_pay_elden + fiyat_farki + mua_kat_pay_elden + rec_kat_pay_elden).ToString("n2", culture);
+                dbRapor.toplam_maastan = (il_kat_pay_maastan + mua_kat_pay_maas + rec_kat_pay_maas).ToString("n2", culture);
 
 
 
