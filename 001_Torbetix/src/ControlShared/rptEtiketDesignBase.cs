@@ -247,11 +247,11 @@ namespace Torbetix.ControlShared
             // Memos outside the map or without a settings row change nothing.
             if (satir == null) return;
 
-            var tmp = _etiketBilgisi.Satirlar.FirstOrDefault(q => q.rowName == satir);
-            if (tmp == null) return;
+            var ayarSatir = _etiketBilgisi.Satirlar.FirstOrDefault(q => q.rowName == satir);
+            if (ayarSatir == null) return;
 
             // The text is stored even while _handling is set; only the preview rebuild is skipped.
-            tmp.defaultText = memo.Text;
+            ayarSatir.defaultText = memo.Text;
 
             if (_handling) return;
             SetEtiketAyarToDocBrowser();
