@@ -98,7 +98,7 @@ namespace Torbetix
                 Extensions.WriteLog("return txtUrunNull ", "urunAutoComplete2_KeyPress");
                 return;
             }
-            using (var body = UiHelpers.Busy(this, "Yükleniyor Lütfen Bekleyiniz"))
+            using (UiHelpers.Busy(this, "Yükleniyor Lütfen Bekleyiniz"))
             {
                 try
                 {

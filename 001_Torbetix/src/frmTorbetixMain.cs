@@ -187,7 +187,7 @@ namespace Torbetix
                     }
 
                     // Ayarlardan alınan bekleme süresi (ms)
-                    int delay = (int)this.tBarDelay.Value;
+                    int delay = this.tBarDelay.Value;
 
                 // Asenkron olarak bekle (UI thread donmaz)
                 await Task.Delay(delay);

@@ -28,16 +28,15 @@ namespace Torbetix.Connection
         public static bool Start()
         {
             if (_listener != null) return true;
-            int port = Port;
             var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
             try
             {
                 listener.Start();
             }
             catch (Exception ex)
             {
-                ("Port " + port + " : " + ex.Message).WriteLog(nameof(TorbetixSocketServer));
+                ("Port " + Port + " : " + ex.Message).WriteLog(nameof(TorbetixSocketServer));
                 return false;
             }
             _listener = listener;
