@@ -194,9 +194,9 @@ namespace Torbetix.Data
                         _torbetixAyar.EczaneTelefon = iniTorbetixAyar.IniReadValue("ECZANE", "TELEFON");
                         _torbetixAyar.WelvotroKullanim = 0;
 
-                        int s = 0;
+                        int sonuc = 0;
                         string ilKodu = iniTorbetixAyar.IniReadValue("ECZANE", "ILKODU");
-                        _torbetixAyar.EczaneIlKodu = int.TryParse(ilKodu, out s) ? s : 0;
+                        _torbetixAyar.EczaneIlKodu = int.TryParse(ilKodu, out sonuc) ? sonuc : 0;
                     }
 
 
