@@ -225,11 +225,11 @@ namespace Torbetix.EtiketUserControl
 		/// </summary>
 		private async void btnSolMenu_Click(object sender, EventArgs e)
 		{
-			if (sender is SimpleButton btnTag)
+			if (sender is SimpleButton btn)
 			{
 				// Locked state: editing, design, copy count and printing are disabled, and only
 				// btnCancel stays enabled.
-				if (btnTag == btnCheck)
+				if (btn == btnCheck)
 				{
 					pnlMedulaEtiketHesap.Enabled = false;
 
@@ -242,7 +242,7 @@ namespace Torbetix.EtiketUserControl
 					btnAdetEksi.Enabled = false;
 					btnPrint.Enabled = false;
 				}
-				else if (btnTag == btnCancel)
+				else if (btn == btnCancel)
 				{
 					// Unlocked state: the exact inverse of the locked branch.
 					pnlMedulaEtiketHesap.Enabled = true;
@@ -256,7 +256,7 @@ namespace Torbetix.EtiketUserControl
 					btnAdetEksi.Enabled = true;
 					btnPrint.Enabled = true;
 				}
-				else if (btnTag == btnDizayn)
+				else if (btn == btnDizayn)
 				{
 					EtiketBilgisi etiketBilgisi = getEtiketBilgi();
 					frmMedulaHesapEtiket frmEtiket = new frmMedulaHesapEtiket(etiketBilgisi);
@@ -266,7 +266,7 @@ namespace Torbetix.EtiketUserControl
 					// alignments show immediately.
 					UpdateMemos();
 				}
-				else if (btnTag == btnPrint) //yazdırma
+				else if (btn == btnPrint) //yazdırma
 				{
 					EtiketBilgisi etiketBilgisi = getEtiketBilgi();
 					var result = await PrintOperation.Print(etiketBilgisi);
