@@ -6,7 +6,7 @@ using Torbetix.Data;
 namespace Torbetix.Bll
 {
     /// <summary>
-    /// Event log of the prepared-label prints, in Log\ beside the exe like WriteLog's; the debug
+    /// Event log of the prepared-label prints, in the Log\ folder beside the exe; the debug
     /// lines are written while the LOGMODE setting is OPEN.
     /// </summary>
     public static class AppLogger
