@@ -590,27 +590,27 @@ namespace ZalleTra
                     }
                 }
 
-                string p2 = "";
+                string medulaBloklari = "";
                 string path2 = System.AppDomain.CurrentDomain.BaseDirectory;
 
-                var mudurlugu = webBrowser1.Document.GetElementById("f:t15").InnerText;
-                var eczaneAdi = webBrowser1.Document.GetElementById("f:t16").InnerText;
-                string reeteTarihi = webBrowser1.Document.GetElementById("f:t13").InnerText.ToString();
-                var reeteNo = webBrowser1.Document.GetElementById("f:t18").GetAttribute("value").ToString();
+                var hastaAdi = webBrowser1.Document.GetElementById("f:t15").InnerText;
+                var hastaSoyadi = webBrowser1.Document.GetElementById("f:t16").InnerText;
+                string receteTarihi = webBrowser1.Document.GetElementById("f:t13").InnerText.ToString();
+                var receteNo = webBrowser1.Document.GetElementById("f:t18").GetAttribute("value").ToString();
 
                 foreach (var item in Etiket)
                 {
 
-                    p2 += $"[Medula&ILAC&{item.barkod}&{item.urun_adi}&{item.doz}&{item.dozaj}&{item.periyot1}&{item.periyot2}&{item.adet}&{(item.IlacBitimTarih != null ? item.IlacBitimTarih : "01.01.0001")}&{((mudurlugu != null) ? mudurlugu.Trim().Replace(" ", "") : "Hasta")}&{((eczaneAdi != null) ? eczaneAdi.Trim().Replace(" ", "") : "Hasta")}]";
+                    medulaBloklari += $"[Medula&ILAC&{item.barkod}&{item.urun_adi}&{item.doz}&{item.dozaj}&{item.periyot1}&{item.periyot2}&{item.adet}&{(item.IlacBitimTarih != null ? item.IlacBitimTarih : "01.01.0001")}&{((hastaAdi != null) ? hastaAdi.Trim().Replace(" ", "") : "Hasta")}&{((hastaSoyadi != null) ? hastaSoyadi.Trim().Replace(" ", "") : "Hasta")}]";
                 }
-                var receteTutarlarli = ReceteTutarlari();
-                if (receteTutarlarli != null)
+                var receteTutarlari = ReceteTutarlari();
+                if (receteTutarlari != null)
                 {
-                    p2 += $"[Medula&MALIYET&{receteTutarlarli.rec_kat_pay_elden}&{receteTutarlarli.rec_kat_pay}&{receteTutarlarli.mua_kat_pay_elden}&{receteTutarlarli.mua_kat_pay_maas}&{receteTutarlarli.il_kat_pay_tutar}&{receteTutarlarli.fiyat_farki}&{receteTutarlarli.toplam_tutar}&{receteTutarlarli.hastanin_odeyecegi_tutar}&{((mudurlugu != null) ? mudurlugu.Trim().Replace(" ", "") : "Hasta")}&{((eczaneAdi != null) ? eczaneAdi.Trim().Replace(" ", "") : "Hasta")}&{reeteTarihi}&{reeteNo}]";
+                    medulaBloklari += $"[Medula&MALIYET&{receteTutarlari.rec_kat_pay_elden}&{receteTutarlari.rec_kat_pay}&{receteTutarlari.mua_kat_pay_elden}&{receteTutarlari.mua_kat_pay_maas}&{receteTutarlari.il_kat_pay_tutar}&{receteTutarlari.fiyat_farki}&{receteTutarlari.toplam_tutar}&{receteTutarlari.hastanin_odeyecegi_tutar}&{((hastaAdi != null) ? hastaAdi.Trim().Replace(" ", "") : "Hasta")}&{((hastaSoyadi != null) ? hastaSoyadi.Trim().Replace(" ", "") : "Hasta")}&{receteTarihi}&{receteNo}]";
                 }
-                var StringOperation = HastaBilgiEtiket_Model.HastaBilgiFisiModel(ref webBrowser1);
+                var bilgiFisi = HastaBilgiEtiket_Model.HastaBilgiFisiModel(ref webBrowser1);
                 ProcessStartInfo ps = new ProcessStartInfo(path2 + "\\Torbetix.exe");
-                ps.Arguments = p2.ToString() + StringOperation.ToString();
+                ps.Arguments = medulaBloklari + bilgiFisi;
                 Process.Start(ps);
             }
             else
