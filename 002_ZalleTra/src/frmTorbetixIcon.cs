@@ -115,46 +115,46 @@ namespace ZalleTra
             }
             else if (Regex.IsMatch(jsonData, @"raf1", RegexOptions.IgnoreCase))
             {
-                Raf1ms Raf0Model = JsonConvert.DeserializeObject<Raf1ms>(jsonData);
-                for (int i = 0; i < Raf0Model.Adet; i++)
+                Raf1ms Raf1Model = JsonConvert.DeserializeObject<Raf1ms>(jsonData);
+                for (int i = 0; i < Raf1Model.Adet; i++)
                 {
-                    RafEtiket1 xtraReport = new RafEtiket1(Raf0Model) { ShowPrintMarginsWarning = false };
+                    RafEtiket1 xtraReport = new RafEtiket1(Raf1Model) { ShowPrintMarginsWarning = false };
                     xtraReport.Print(TcpAyar.Yazici);
                 }
             }
             else if (Regex.IsMatch(jsonData, @"raf2", RegexOptions.IgnoreCase))
             {
-                Raf2ms Raf0Model = JsonConvert.DeserializeObject<Raf2ms>(jsonData);
-                for (int i = 0; i < Raf0Model.Adet; i++)
+                Raf2ms Raf2Model = JsonConvert.DeserializeObject<Raf2ms>(jsonData);
+                for (int i = 0; i < Raf2Model.Adet; i++)
                 {
-                    RafEtiket2 xtraReport = new RafEtiket2(Raf0Model) { ShowPrintMarginsWarning = false };
+                    RafEtiket2 xtraReport = new RafEtiket2(Raf2Model) { ShowPrintMarginsWarning = false };
                     xtraReport.Print(TcpAyar.Yazici);
                 }
             }
             else if (Regex.IsMatch(jsonData, @"kar0", RegexOptions.IgnoreCase))
             {
-                Kar0ms Raf0Model = JsonConvert.DeserializeObject<Kar0ms>(jsonData);
-                for (int i = 0; i < Raf0Model.Adet; i++)
+                Kar0ms Kar0Model = JsonConvert.DeserializeObject<Kar0ms>(jsonData);
+                for (int i = 0; i < Kar0Model.Adet; i++)
                 {
-                    KarEtiket0 xtraReport = new KarEtiket0(Raf0Model) { ShowPrintMarginsWarning = false };
+                    KarEtiket0 xtraReport = new KarEtiket0(Kar0Model) { ShowPrintMarginsWarning = false };
                     xtraReport.Print(TcpAyar.Yazici);
                 }
             }
             else if (Regex.IsMatch(jsonData, @"maj0", RegexOptions.IgnoreCase))
             {
-                Maj0ms Raf0Model = JsonConvert.DeserializeObject<Maj0ms>(jsonData);
-                for (int i = 0; i < Raf0Model.Adet; i++)
+                Maj0ms Maj0Model = JsonConvert.DeserializeObject<Maj0ms>(jsonData);
+                for (int i = 0; i < Maj0Model.Adet; i++)
                 {
-                    MajistralEtiket0 xtraReport = new MajistralEtiket0(Raf0Model) { ShowPrintMarginsWarning = false };
+                    MajistralEtiket0 xtraReport = new MajistralEtiket0(Maj0Model) { ShowPrintMarginsWarning = false };
                     xtraReport.Print(TcpAyar.Yazici);
                 }
             }
             else if (Regex.IsMatch(jsonData, @"em0", RegexOptions.IgnoreCase))
             {
-                Maj0ms Raf0Model = JsonConvert.DeserializeObject<Maj0ms>(jsonData);
-                for (int i = 0; i < Raf0Model.Adet; i++)
+                Maj0ms Em0Model = JsonConvert.DeserializeObject<Maj0ms>(jsonData);
+                for (int i = 0; i < Em0Model.Adet; i++)
                 {
-                    EmanetEtiket0 xtraReport = new EmanetEtiket0(Raf0Model) { ShowPrintMarginsWarning = false };
+                    EmanetEtiket0 xtraReport = new EmanetEtiket0(Em0Model) { ShowPrintMarginsWarning = false };
                     xtraReport.Print(TcpAyar.Yazici);
                 }
             }
