@@ -385,7 +385,7 @@ namespace ZalleTra
         {
             return SystemInformation.PrimaryMonitorSize;
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmTorbetixIcon_Load(object sender, EventArgs e)
         {
             Screen mainScreen = Screen.AllScreens[0];
             webBrowser1.ScriptErrorsSuppressed = true;
@@ -632,7 +632,7 @@ namespace ZalleTra
 
         }
 
-        private void Form1_Shown(object sender, EventArgs e)
+        private void frmTorbetixIcon_Shown(object sender, EventArgs e)
         {
             var konfigurasyon = ZalleTra.Data.Konfigurasyon.GetInstance();
             TorbetixAyar torbetixAyar = konfigurasyon.TorbetixAyar;
@@ -734,8 +734,8 @@ namespace ZalleTra
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form1";
             this.TransparencyKey = System.Drawing.Color.LightBlue;
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.Shown += new System.EventHandler(this.Form1_Shown);
+            this.Load += new System.EventHandler(this.frmTorbetixIcon_Load);
+            this.Shown += new System.EventHandler(this.frmTorbetixIcon_Shown);
             this.Contextcikis.ResumeLayout(false);
             this.ResumeLayout(false);
 
