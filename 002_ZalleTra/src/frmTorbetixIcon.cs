@@ -428,7 +428,6 @@ namespace ZalleTra
         {
             HtmlElementCollection ele = webBrowser1.Document.GetElementById("f:box42").All;
             medula_recete_maliyet_ms Ptablo = new medula_recete_maliyet_ms();
-            var cultureInfo = System.Globalization.CultureInfo.GetCultureInfo("tr-TR");
             List<HtmlElement> TdElements = ele.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (var item in TdElements)
             {
@@ -494,27 +493,21 @@ namespace ZalleTra
             panel1.Enabled = true;
             if (Windows.Count > 0)
             {
-                string path = Windows.LastOrDefault().ToString();
-                string[] arr = GetStringInBetween("<TABLE>", "</TABLE>", path, false, false).ToArray();
-                string[] urunler = arr[1].Split(' ');
+                string html = Windows.LastOrDefault();
 
-
-                List<string> urunlerList = urunler.Select(p => p).ToList();
-
-                webBrowser1.DocumentText = path;
+                webBrowser1.DocumentText = html;
                 waitTillLoad();
                 HtmlElementCollection ele = webBrowser1.Document.GetElementById("f:tbl1").All;
                 List<HtmlElement> TdElements = ele.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
-                List<HtmlElement> TdElements1 = TdElements.Cast<HtmlElement>().Where(k => k.InnerHtml.Contains("f:tbl1")).ToList();
-                List<System.Windows.Forms.HtmlElementCollection> PuanColl = TdElements1.Cast<HtmlElement>().Select(p => p.All).ToList();
+                List<HtmlElement> TdElements1 = TdElements.Where(k => k.InnerHtml.Contains("f:tbl1")).ToList();
 
 
                 List<HtmlElement> t1 = new List<HtmlElement>();
                 List<UrunDozDozajInput> Etiket = new List<UrunDozDozajInput>();
                 foreach (HtmlElement item in TdElements1)
                 {
-                    HtmlElement last = item.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).Cast<HtmlElement>().FirstOrDefault();
-                    t1.Add(last);
+                    HtmlElement hucre = item.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).FirstOrDefault();
+                    t1.Add(hucre);
                 }
                 for (int i = 0; i < t1.Count; i++)
                 {
@@ -545,8 +538,7 @@ namespace ZalleTra
                                 {
                                     if (f4.GetAttribute("value").ToString() != "")
                                     {
-                                        string dozaj = f4.GetAttribute("value").ToString();
-                                        Urun.dozaj = dozaj;
+                                        Urun.dozaj = f4.GetAttribute("value").ToString();
                                     }
                                 }
                                 if (f5 != null)
@@ -558,8 +550,7 @@ namespace ZalleTra
                                 if (f7 != null)
                                     if (f7.InnerText.ToString() != "")
                                     {
-                                        string s7 = Convert.ToString(f7.InnerText.ToString()).Length > 20 ? f7.InnerText.ToString().Replace(" ", ".").Substring(0, 20) : f7.InnerText.ToString().Replace(" ", ".");
-                                        Urun.urun_adi = s7;
+                                        Urun.urun_adi = f7.InnerText.ToString().Length > 20 ? f7.InnerText.ToString().Replace(" ", ".").Substring(0, 20) : f7.InnerText.ToString().Replace(" ", ".");
                                     }
                                 if (f8 != null)
                                     if (f8.InnerText != null)
@@ -578,15 +569,12 @@ namespace ZalleTra
 
                 }
 
-                List<string> enm = new List<string>();
-
                 var procs = Process.GetProcesses();
                 foreach (var proc in procs)
                 {
-                    var p = proc;
-                    if (p.ProcessName == "Torbetix")
+                    if (proc.ProcessName == "Torbetix")
                     {
-                        p.Kill();
+                        proc.Kill();
                     }
                 }
 
@@ -618,10 +606,9 @@ namespace ZalleTra
                 var procs = Process.GetProcesses();
                 foreach (var proc in procs)
                 {
-                    var p = proc;
-                    if (p.ProcessName == "Torbetix")
+                    if (proc.ProcessName == "Torbetix")
                     {
-                        p.Kill();
+                        proc.Kill();
                     }
                 }
                 string path2 = System.AppDomain.CurrentDomain.BaseDirectory;
