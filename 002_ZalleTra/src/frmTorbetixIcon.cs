@@ -427,7 +427,7 @@ namespace ZalleTra
         public medula_recete_maliyet_ms ReceteTutarlari()
         {
             HtmlElementCollection ele = webBrowser1.Document.GetElementById("f:box42").All;
-            medula_recete_maliyet_ms Ptablo = new medula_recete_maliyet_ms();
+            medula_recete_maliyet_ms maliyet = new medula_recete_maliyet_ms();
             List<HtmlElement> TdElements = ele.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (var item in TdElements)
             {
@@ -437,48 +437,48 @@ namespace ZalleTra
                     switch (ele3.Id)
                     {
                         case "f:text831":
-                            Ptablo.rec_kat_pay_elden = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.rec_kat_pay_elden = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text27":
-                            Ptablo.rec_kat_pay = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.rec_kat_pay = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text83":
-                            Ptablo.mua_kat_pay_elden = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.mua_kat_pay_elden = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text82":
-                            Ptablo.mua_kat_pay_maas = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.mua_kat_pay_maas = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text62":
-                            Ptablo.eczane_indirim_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.eczane_indirim_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text63":
-                            Ptablo.il_kat_pay_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.il_kat_pay_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text98":
-                            Ptablo.fiyat_farki = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.fiyat_farki = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text60":
-                            Ptablo.kdv_8 = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.kdv_8 = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
 
                         case "f:text65":
-                            Ptablo.toplam_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.toplam_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text61":
-                            Ptablo.kdv_18 = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.kdv_18 = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text64":
-                            Ptablo.odenecek_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.odenecek_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         case "f:text16":
-                            Ptablo.hastanin_odeyecegi_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
+                            maliyet.hastanin_odeyecegi_tutar = ZalleTra.Utilities.DataHelper.stringToDecimal(ele3.InnerText);
                             break;
                         default:
                             break;
                     }
                 }
             }
-            return Ptablo;
+            return maliyet;
         }
 
         private void panel1_MouseDoubleClick(object sender, MouseEventArgs e)
