@@ -24,19 +24,16 @@ namespace ZalleTra.Model
             // Turkish number format uses "," as the decimal separator and "." for grouping, so
             // "1.234,56" parses to 1234.56.
             var provider = CultureInfo.GetCultureInfo("tr-TR");
-            var adasd1 = browser.Document.GetElementById("f:tbl1").All;
-            var tables1 = adasd1.Cast<HtmlElement>().Where(k => k.TagName == "TD");
-            var tables = tables1.Cast<HtmlElement>().Where(k => k.InnerHtml.Contains("f:tbl1"));
-            var tablist = tables.Select(p => p.All).ToList();
+            var tbl1Elemanlari = browser.Document.GetElementById("f:tbl1").All;
+            var tables1 = tbl1Elemanlari.Cast<HtmlElement>().Where(k => k.TagName == "TD");
+            var tables = tables1.Where(k => k.InnerHtml.Contains("f:tbl1"));
             List<HtmlElement> divist1 = new List<HtmlElement>();
-            List<medula_ilac_ms> mediIlacListe = new List<medula_ilac_ms>();
             // Keeps, for each TD whose HTML mentions "f:tbl1", the first descendant whose id
             // contains "tbl1". The list can hold nulls and repeats, which is why the lookups below
             // skip nulls and search it by exact id.
             foreach (HtmlElement i in tables)
             {
-                HtmlElement ct = i;
-                HtmlElement divek = ct.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).Cast<HtmlElement>().FirstOrDefault();
+                HtmlElement divek = i.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).FirstOrDefault();
                 divist1.Add(divek);
             }
 
@@ -60,7 +57,7 @@ namespace ZalleTra.Model
                 {
                     if (t1.GetAttribute("value").ToString() != "")
                     {
-                        ilac.Barkod = Convert.ToString(t1.GetAttribute("value").ToString());
+                        ilac.Barkod = t1.GetAttribute("value").ToString();
                     }
                 }
                 if (t2 != null)
@@ -109,11 +106,9 @@ namespace ZalleTra.Model
             var temel = divtolpay.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (HtmlElement tt in temel)
             {
-                HtmlElement ct = tt;
-
                 // Takes the first listed element inside each TD. Nested TDs can reach the same
                 // element more than once; that only writes the same value again.
-                HtmlElement tgt = ct.All.Cast<HtmlElement>().Where(rml => rml.Id == "f:text831"
+                HtmlElement tgt = tt.All.Cast<HtmlElement>().Where(rml => rml.Id == "f:text831"
                                                                     || rml.Id == "f:text27"
                                                                     || rml.Id == "f:text83"
                                                                     || rml.Id == "f:text82"
@@ -222,8 +217,7 @@ namespace ZalleTra.Model
                                        + string.Format("{0:dd.MM.yyyy}", ilac.IlacBitisTarihi) + "&"
                                        + ilac.Barkod.ToString() + "&]";
             };
-            var CariFisSon = CariFisDegerleri + Ilaclar;
-            return CariFisSon;
+            return CariFisDegerleri + Ilaclar;
         }
         /// <summary>
         /// Same extraction and record layout as HastaBilgiFisiModel, taking the browser by value. A
@@ -238,16 +232,13 @@ namespace ZalleTra.Model
             // Turkish number format uses "," as the decimal separator and "." for grouping, so
             // "1.234,56" parses to 1234.56.
             var provider = CultureInfo.GetCultureInfo("tr-TR");
-            var adasd1 = browser.Document.GetElementById("f:tbl1").All;
-            var tables1 = adasd1.Cast<HtmlElement>().Where(k => k.TagName == "TD");
-            var tables = tables1.Cast<HtmlElement>().Where(k => k.InnerHtml.Contains("f:tbl1"));
-            var tablist = tables.Select(p => p.All).ToList();
+            var tbl1Elemanlari = browser.Document.GetElementById("f:tbl1").All;
+            var tables1 = tbl1Elemanlari.Cast<HtmlElement>().Where(k => k.TagName == "TD");
+            var tables = tables1.Where(k => k.InnerHtml.Contains("f:tbl1"));
             List<HtmlElement> divist1 = new List<HtmlElement>();
-            List<medula_ilac_ms> mediIlacListe = new List<medula_ilac_ms>();
             foreach (HtmlElement i in tables)
             {
-                HtmlElement ct = i;
-                HtmlElement divek = ct.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).Cast<HtmlElement>().FirstOrDefault();
+                HtmlElement divek = i.All.Cast<HtmlElement>().Where(plk => plk.GetAttribute("id").Contains("tbl1")).FirstOrDefault();
                 divist1.Add(divek);
             }
 
@@ -269,7 +260,7 @@ namespace ZalleTra.Model
                 {
                     if (t1.GetAttribute("value").ToString() != "")
                     {
-                        ilac.Barkod = Convert.ToString(t1.GetAttribute("value").ToString());
+                        ilac.Barkod = t1.GetAttribute("value").ToString();
                     }
                 }
                 if (t2 != null)
@@ -310,9 +301,7 @@ namespace ZalleTra.Model
             var temel = divtolpay.Cast<HtmlElement>().Where(k => k.TagName == "TD").ToList();
             foreach (HtmlElement tt in temel)
             {
-                HtmlElement ct = tt;
-
-                HtmlElement tgt = ct.All.Cast<HtmlElement>().Where(rml => rml.Id == "f:text831"
+                HtmlElement tgt = tt.All.Cast<HtmlElement>().Where(rml => rml.Id == "f:text831"
                                                                     || rml.Id == "f:text27"
                                                                     || rml.Id == "f:text83"
                                                                     || rml.Id == "f:text82"
@@ -400,8 +389,7 @@ namespace ZalleTra.Model
                                        + string.Format("{0:dd.MM.yyyy}", ilac.IlacBitisTarihi) + "&"
                                        + ilac.Barkod.ToString() + "&]";
             };
-            var CariFisSon = CariFisDegerleri + Ilaclar;
-            return CariFisSon;
+            return CariFisDegerleri + Ilaclar;
         }
     }
 }
