@@ -48,13 +48,13 @@ namespace ZalleTra.Tasarimlar
             var satir1 = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
 
             Font font = new Font(satir1.font_name, Convert.ToInt32(satir1.font_boyut));
-            var arkaUmutRenk = false;
+            var koyu = false;
             if (satir1.alti_cizgili)
-            { font = new Font(satir1.font_name, (float)satir1.font_boyut, FontStyle.Underline); }
+            { font = new Font(satir1.font_name, satir1.font_boyut, FontStyle.Underline); }
             if (satir1.ustu_cizgili)
-            { font = new Font(satir1.font_name, (float)satir1.font_boyut, font.Style | FontStyle.Strikeout); }
+            { font = new Font(satir1.font_name, satir1.font_boyut, font.Style | FontStyle.Strikeout); }
             if (satir1.arkasi_koyu)
-            { arkaUmutRenk = true; }
+            { koyu = true; }
 
             // hizalama is compared as an exact string. A value matching none of the three keeps
             // the designer alignment, which for the title is BottomLeft.
@@ -72,7 +72,7 @@ namespace ZalleTra.Tasarimlar
             }
             // Both branches set the colours, so a template with arkasi_koyu false also clears the
             // black fill and white text set in the designer.
-            if (arkaUmutRenk)
+            if (koyu)
             {
                 xrBaslik.BackColor =Color.Black;
                 xrBaslik.ForeColor =Color.White;
@@ -89,15 +89,15 @@ namespace ZalleTra.Tasarimlar
             var Satir2 = _etiket.Where(p => p.satir_bolum == "2.Satır").FirstOrDefault();
             // The flag is reset for every row so one row's dark setting never carries over to the
             // next.
-            arkaUmutRenk = false;
+            koyu = false;
 
             Font font2 = new Font(Satir2.font_name, Convert.ToInt32(Satir2.font_boyut));
             if (Satir2.alti_cizgili)
-            { font2 = new Font(Satir2.font_name, (float)Satir2.font_boyut, FontStyle.Underline); }
+            { font2 = new Font(Satir2.font_name, Satir2.font_boyut, FontStyle.Underline); }
             if (Satir2.ustu_cizgili)
-            { font2 = new Font(Satir2.font_name, (float)Satir2.font_boyut, font2.Style | FontStyle.Strikeout); }
+            { font2 = new Font(Satir2.font_name, Satir2.font_boyut, font2.Style | FontStyle.Strikeout); }
             if (Satir2.arkasi_koyu)
-            { arkaUmutRenk = true; }
+            { koyu = true; }
 
             // The body uses Top alignments rather than Middle ones, so its multi-line text always
             // starts at the top edge.
@@ -113,7 +113,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrBody.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             }
-            if (arkaUmutRenk)
+            if (koyu)
             {
                 xrBody.BackColor = Color.Black;
                 xrBody.ForeColor = Color.White;
@@ -132,13 +132,13 @@ namespace ZalleTra.Tasarimlar
             var Satir4_Sol = _etiket.Where(p => p.satir_bolum == "4.Satır Sol").FirstOrDefault();
 
             Font font4_Sol = new Font(Satir4_Sol.font_name, Convert.ToInt32(Satir4_Sol.font_boyut));
-             arkaUmutRenk = false;
+             koyu = false;
             if (Satir4_Sol.alti_cizgili)
-            { font4_Sol = new Font(Satir4_Sol.font_name, (float)Satir4_Sol.font_boyut, FontStyle.Underline); }
+            { font4_Sol = new Font(Satir4_Sol.font_name, Satir4_Sol.font_boyut, FontStyle.Underline); }
             if (Satir4_Sol.ustu_cizgili)
-            { font4_Sol = new Font(Satir4_Sol.font_name, (float)Satir4_Sol.font_boyut, font4_Sol.Style | FontStyle.Strikeout); }
+            { font4_Sol = new Font(Satir4_Sol.font_name, Satir4_Sol.font_boyut, font4_Sol.Style | FontStyle.Strikeout); }
             if (Satir4_Sol.arkasi_koyu)
-            { arkaUmutRenk = true; }
+            { koyu = true; }
 
             if (Satir4_Sol.hizalama == "Ortaya Hizala")
             {
@@ -152,7 +152,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrSol.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (arkaUmutRenk)
+            if (koyu)
             {
                 xrSol.BackColor = Color.Black;
                 xrSol.ForeColor = Color.White;
@@ -166,15 +166,15 @@ namespace ZalleTra.Tasarimlar
             xrSol.Font = font4_Sol;
 
             var Satir4_Sag = _etiket.Where(p => p.satir_bolum == "4.Satır Sağ").FirstOrDefault();
-            arkaUmutRenk = false;
+            koyu = false;
 
             Font font4_Sag = new Font(Satir4_Sag.font_name, Convert.ToInt32(Satir4_Sag.font_boyut));
             if (Satir4_Sag.alti_cizgili)
-            { font4_Sag = new Font(Satir4_Sag.font_name, (float)Satir4_Sag.font_boyut, FontStyle.Underline); }
+            { font4_Sag = new Font(Satir4_Sag.font_name, Satir4_Sag.font_boyut, FontStyle.Underline); }
             if (Satir4_Sag.ustu_cizgili)
-            { font4_Sag= new Font(Satir4_Sag.font_name, (float)Satir4_Sag.font_boyut, font4_Sag.Style | FontStyle.Strikeout); }
+            { font4_Sag= new Font(Satir4_Sag.font_name, Satir4_Sag.font_boyut, font4_Sag.Style | FontStyle.Strikeout); }
             if (Satir4_Sag.arkasi_koyu)
-            { arkaUmutRenk = true; }
+            { koyu = true; }
 
             if (Satir4_Sag.hizalama == "Ortaya Hizala")
             {
@@ -188,7 +188,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrSag.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (arkaUmutRenk)
+            if (koyu)
             {
                 xrSag.BackColor = Color.Black;
                 xrSag.ForeColor = Color.White;
@@ -204,15 +204,15 @@ namespace ZalleTra.Tasarimlar
             // Row 3 is styled last but prints as the footer inside the detail band. Each row
             // writes only to its own label, so the order of these blocks does not matter.
             var Satir3 = _etiket.Where(p => p.satir_bolum == "3.Satır").FirstOrDefault();
-            arkaUmutRenk = false;
+            koyu = false;
 
             Font font3= new Font(Satir3.font_name, Convert.ToInt32(Satir3.font_boyut));
             if (Satir3.alti_cizgili)
-            { font3 = new Font(Satir3.font_name, (float)Satir3.font_boyut, FontStyle.Underline); }
+            { font3 = new Font(Satir3.font_name, Satir3.font_boyut, FontStyle.Underline); }
             if (Satir3.ustu_cizgili)
-            { font3 = new Font(Satir3.font_name, (float)Satir3.font_boyut, font3.Style | FontStyle.Strikeout); }
+            { font3 = new Font(Satir3.font_name, Satir3.font_boyut, font3.Style | FontStyle.Strikeout); }
             if (Satir3.arkasi_koyu)
-            { arkaUmutRenk = true; }
+            { koyu = true; }
 
             if (Satir3.hizalama == "Ortaya Hizala")
             {
@@ -226,7 +226,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrFooter.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (arkaUmutRenk)
+            if (koyu)
             {
                 xrFooter.BackColor = Color.Black;
                 xrFooter.ForeColor = Color.White;
