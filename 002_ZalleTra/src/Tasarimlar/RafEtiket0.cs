@@ -174,7 +174,7 @@ namespace ZalleTra.Tasarimlar
             // number by Convert.ToInt32. Only the styled branches use font_name and the unrounded
             // size. A size of zero or less makes the Font constructor throw.
             Font row1Font = new Font(SatirSatir1.font_name, System.Convert.ToInt32(SatirSatir1.font_boyut));
-            bool TextBold = false;
+            bool koyu = false;
             if (SatirSatir1.alti_cizgili == true)
             {
                 row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, FontStyle.Underline);
@@ -188,7 +188,7 @@ namespace ZalleTra.Tasarimlar
             // arkasi_koyu gives white text on a black fill, not a bold font.
             if (SatirSatir1.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             // If no text matches, xrBaslik keeps the TopRight alignment from the designer.
             if (SatirSatir1.hizalama == "Ortaya Hizala")
@@ -203,7 +203,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrBaslik.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrBaslik.BackColor = Color.Black;
                 xrBaslik.ForeColor = Color.White;
@@ -218,7 +218,7 @@ namespace ZalleTra.Tasarimlar
 
             // The remaining lines follow the same steps as the header.
             var SatirSatir2 = _etiket.Where(p => p.satir_bolum == "2.Satır").FirstOrDefault();
-            TextBold = false;
+            koyu = false;
             Font row2Font = new Font(SatirSatir2.font_name, System.Convert.ToInt32(SatirSatir2.font_boyut));
             if (SatirSatir2.alti_cizgili == true)
             {
@@ -230,7 +230,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir2.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             if (SatirSatir2.hizalama == "Ortaya Hizala")
             {
@@ -246,7 +246,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrBody.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrBody.BackColor = Color.Black;
                 xrBody.ForeColor = Color.White;
@@ -260,7 +260,7 @@ namespace ZalleTra.Tasarimlar
 
             var SatirSatir3_Sol = _etiket.Where(p => p.satir_bolum == "3.Satır Sol").FirstOrDefault();
             Font row3SolFont = new Font(SatirSatir3_Sol.font_name, System.Convert.ToInt32(SatirSatir3_Sol.font_boyut));
-            TextBold = false;
+            koyu = false;
             if (SatirSatir3_Sol.alti_cizgili == true)
             {
                 row3SolFont = new Font(SatirSatir3_Sol.font_name, SatirSatir3_Sol.font_boyut, FontStyle.Underline);
@@ -271,7 +271,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir3_Sol.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             if (SatirSatir3_Sol.hizalama == "Ortaya Hizala")
             {
@@ -285,7 +285,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrSol.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrSol.BackColor = Color.Black;
                 xrSol.ForeColor = Color.White;
@@ -297,7 +297,7 @@ namespace ZalleTra.Tasarimlar
             }
             xrSol.Font = row3SolFont;
             var SatirSatir3_Sag = _etiket.Where(p => p.satir_bolum == "3.Satır Sağ").FirstOrDefault();
-            TextBold = false;
+            koyu = false;
             Font row3SagFont = new Font(SatirSatir3_Sag.font_name, System.Convert.ToInt32(SatirSatir3_Sag.font_boyut));
             if (SatirSatir3_Sag.alti_cizgili == true)
             {
@@ -309,7 +309,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir3_Sag.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             if (SatirSatir3_Sag.hizalama == "Ortaya Hizala")
             {
@@ -323,7 +323,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrSag.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrSag.BackColor = Color.Black;
                 xrSag.ForeColor = Color.White;
@@ -335,7 +335,7 @@ namespace ZalleTra.Tasarimlar
             }
             xrSag.Font = row3SagFont;
             var SatirSatir4 = _etiket.Where(p => p.satir_bolum == "4.Satır").FirstOrDefault();
-            TextBold = false;
+            koyu = false;
             Font row4Font = new Font(SatirSatir4.font_name, System.Convert.ToInt32(SatirSatir4.font_boyut));
             if (SatirSatir4.alti_cizgili == true)
             {
@@ -347,7 +347,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir4.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             // If no text matches, the footer keeps BottomRight from the designer.
             if (SatirSatir4.hizalama == "Ortaya Hizala")
@@ -362,7 +362,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrFooter.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrFooter.BackColor = Color.Black;
                 xrFooter.ForeColor = Color.White;

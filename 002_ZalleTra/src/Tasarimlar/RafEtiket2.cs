@@ -91,7 +91,7 @@ namespace ZalleTra.Tasarimlar
         {
             var SatirSatir1 = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
             Font row1Font = new Font(SatirSatir1.font_name, System.Convert.ToInt32(SatirSatir1.font_boyut));
-            bool TextBold = false;
+            bool koyu = false;
             if (SatirSatir1.alti_cizgili == true)
             {
                 row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, FontStyle.Underline);
@@ -102,7 +102,7 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir1.arkasi_koyu == true)
             {
-                TextBold = true;
+                koyu = true;
             }
             if (SatirSatir1.hizalama == "Ortaya Hizala")
             {
@@ -116,7 +116,7 @@ namespace ZalleTra.Tasarimlar
             {
                 xrBody.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             }
-            if (TextBold)
+            if (koyu)
             {
                 xrBody.BackColor = Color.Black;
                 xrBody.ForeColor = Color.White;
