@@ -22,17 +22,15 @@ namespace ZalleTra.Tasarimlar
             InitializeComponent();
             _etiket = new List<etiket_ayar_ms>();
             StringBuilder Deger2 = new StringBuilder();
-            Deger2 = new StringBuilder();
             for (int i = 0; i < Satirlar.Satir2.Count; i++)
             {
                 
                     Deger2.AppendLine(Satirlar.Satir2[i]);
                 
             }
-            var birlestir = Deger2.ToString();
 
             xrBaslik.Text = Satirlar.Satir1;
-            xrBody.Text = birlestir;
+            xrBody.Text = Deger2.ToString();
             xrAlt.Text = Satirlar.Satir3;
             xrFooter.Text = Satirlar.Satir4;
             this.MajEtiketYukle();
@@ -45,32 +43,32 @@ namespace ZalleTra.Tasarimlar
         public void RafEtiketTasirmlariYukle()
         {
            
-            var etiketler = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
+            var satir1 = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
 
-            Font fnt = new Font(etiketler.font_name, Convert.ToInt32(etiketler.font_boyut));
-            if (((etiketler.alti_cizgili)))
+            Font fnt = new Font(satir1.font_name, Convert.ToInt32(satir1.font_boyut));
+            if (satir1.alti_cizgili)
             {
-                fnt = new Font(etiketler.font_name, etiketler.font_boyut, FontStyle.Underline);
+                fnt = new Font(satir1.font_name, satir1.font_boyut, FontStyle.Underline);
 
             }
-            if (((etiketler.ustu_cizgili)))
+            if (satir1.ustu_cizgili)
             {
-                fnt = new Font(etiketler.font_name, etiketler.font_boyut, fnt.Style | FontStyle.Strikeout);
+                fnt = new Font(satir1.font_name, satir1.font_boyut, fnt.Style | FontStyle.Strikeout);
             }
             bool tersgoster = false;
-            if (((etiketler.arkasi_koyu)))
+            if (satir1.arkasi_koyu)
             {
                 tersgoster = true;
             }
-            if (etiketler.hizalama == "Ortaya Hizala")
+            if (satir1.hizalama == "Ortaya Hizala")
             {
                 xrBaslik.TextAlignment = TextAlignment.MiddleCenter;
             }
-            else if (etiketler.hizalama == "Sağa Hizala")
+            else if (satir1.hizalama == "Sağa Hizala")
             {
                 xrBaslik.TextAlignment = TextAlignment.MiddleRight;
             }
-            else if (etiketler.hizalama == "Sola Hizala")
+            else if (satir1.hizalama == "Sola Hizala")
             {
                 xrBaslik.TextAlignment = TextAlignment.MiddleLeft;
             }
@@ -92,16 +90,16 @@ namespace ZalleTra.Tasarimlar
 
             tersgoster = false;
             Font fnt1 = new Font(satir2.font_name, Convert.ToInt32(satir2.font_boyut));
-            if (((satir2.alti_cizgili)))
+            if (satir2.alti_cizgili)
             {
                 fnt1 = new Font(satir2.font_name, satir2.font_boyut, FontStyle.Underline);
 
             }
-            if (((satir2.ustu_cizgili)))
+            if (satir2.ustu_cizgili)
             {
                 fnt1 = new Font(satir2.font_name, satir2.font_boyut, fnt1.Style | FontStyle.Strikeout);
             }
-            if (((satir2.arkasi_koyu)))
+            if (satir2.arkasi_koyu)
             {
                 tersgoster = true;
             }
@@ -133,16 +131,16 @@ namespace ZalleTra.Tasarimlar
 
             Font fnt2 = new Font(satir3.font_name, Convert.ToInt32(satir3.font_boyut));
             tersgoster = false;
-            if (((satir3.alti_cizgili)))
+            if (satir3.alti_cizgili)
             {
                 fnt2 = new Font(satir3.font_name, satir3.font_boyut, FontStyle.Underline);
 
             }
-            if (((satir3.ustu_cizgili)))
+            if (satir3.ustu_cizgili)
             {
                 fnt2 = new Font(satir3.font_name, satir3.font_boyut, fnt2.Style | FontStyle.Strikeout);
             }
-            if (((satir3.arkasi_koyu)))
+            if (satir3.arkasi_koyu)
             {
                 tersgoster = true;
             }
@@ -176,16 +174,16 @@ namespace ZalleTra.Tasarimlar
 
             tersgoster = false;
             Font fnt3 = new Font(satir4.font_name, Convert.ToInt32(satir4.font_boyut));
-            if (((satir4.alti_cizgili)))
+            if (satir4.alti_cizgili)
             {
                 fnt3 = new Font(satir4.font_name, satir4.font_boyut, FontStyle.Underline);
 
             }
-            if (((satir4.ustu_cizgili)))
+            if (satir4.ustu_cizgili)
             {
                 fnt3 = new Font(satir4.font_name, satir4.font_boyut, fnt3.Style | FontStyle.Strikeout);
             }
-            if (((satir4.arkasi_koyu)))
+            if (satir4.arkasi_koyu)
             {
                 tersgoster = true;
             }
