@@ -40,18 +40,15 @@ namespace ZalleTra.Tasarimlar
             InitializeComponent();
             _etiket = new List<etiket_ayar_ms>();
             StringBuilder sb = new StringBuilder();
-            sb = new StringBuilder();
             // AppendLine ends every line with a newline, the last one too; an empty Satir2 leaves
             // the body blank. xrBody is multiline, so each entry prints on its own row.
             for (int i = 0; i < Satirlar.Satir2.Count; i++)
             {
                 sb.AppendLine(Satirlar.Satir2[i]);
             }
-            var ddd = sb.ToString();
-            
             xrBaslik.Text = Satirlar.Satir1;
 
-            xrBody.Text = ddd;
+            xrBody.Text = sb.ToString();
 
             xrAlt.Text = Satirlar.Satir3;
             xrFooter.Text = Satirlar.Satir4;
@@ -210,17 +207,17 @@ namespace ZalleTra.Tasarimlar
             // Without a style the size goes through Convert.ToInt32, so a fractional size is
             // rounded to whole points (e.g. 9.6 becomes 10), while the styled fonts below keep the
             // exact value.
-            Font barkodfont = new Font(baslik.font_name, Convert.ToInt32(baslik.font_boyut));
+            Font baslikfont = new Font(baslik.font_name, Convert.ToInt32(baslik.font_boyut));
             if (baslik.alti_cizgili == true)
             {
-                barkodfont = new Font(baslik.font_name, baslik.font_boyut, FontStyle.Underline);
+                baslikfont = new Font(baslik.font_name, baslik.font_boyut, FontStyle.Underline);
             }
             // This check runs after the underline one and replaces that font, so a row marked both
             // underlined and struck through prints with strike-through only; styles are never
             // combined.
             if (baslik.ustu_cizgili == true)
             {
-                barkodfont = new Font(baslik.font_name, baslik.font_boyut, barkodfont.Style | FontStyle.Strikeout);
+                baslikfont = new Font(baslik.font_name, baslik.font_boyut, baslikfont.Style | FontStyle.Strikeout);
             }
             bool koyu = false;
             if (baslik.arkasi_koyu == true)
@@ -253,7 +250,7 @@ namespace ZalleTra.Tasarimlar
                 xrBaslik.ForeColor = Color.Black;
             }
 
-            xrBaslik.Font = barkodfont;
+            xrBaslik.Font = baslikfont;
 
 
             // Each remaining row follows the same rules as the title row.
