@@ -204,17 +204,13 @@ namespace ZalleTra.Tasarimlar
             // The template must hold a row with this key; FirstOrDefault yields null otherwise and
             // the next line throws NullReferenceException.
             var baslik = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
-            // Without a style the size goes through Convert.ToInt32, so a fractional size is
-            // rounded to whole points (e.g. 9.6 becomes 10), while the styled fonts below keep the
-            // exact value.
             Font baslikfont = new Font(baslik.font_name, Convert.ToInt32(baslik.font_boyut));
             if (baslik.alti_cizgili == true)
             {
                 baslikfont = new Font(baslik.font_name, baslik.font_boyut, FontStyle.Underline);
             }
-            // This check runs after the underline one and replaces that font, so a row marked both
-            // underlined and struck through prints with strike-through only; styles are never
-            // combined.
+            // This check runs after the underline one and keeps its style, so a row marked both
+            // underlined and struck through prints with both.
             if (baslik.ustu_cizgili == true)
             {
                 baslikfont = new Font(baslik.font_name, baslik.font_boyut, baslikfont.Style | FontStyle.Strikeout);

@@ -23,15 +23,12 @@ namespace ZalleTra.Tasarimlar
             // null here, and the next property read throws.
             etiket_ayar_ms _1Satir = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
 
-            // The plain font is always Arial at a whole-number size; Convert.ToInt32 rounds halves
-            // to even, so 10.5 becomes 10. The styled fonts below use font_name and the unrounded
-            // size instead.
             Font _fnSatir1 = new Font(_1Satir.font_name, Convert.ToInt32(_1Satir.font_boyut));
 
             Color _clr;
 
-            // Underline and strike-through each replace the whole font, so strike-through wins
-            // when both are set. Either way the designer's Bold is dropped.
+            // Strike-through keeps an underline set before it. Either way the designer's Bold is
+            // dropped.
             if (_1Satir.alti_cizgili == true)
                 _fnSatir1 = new Font(_1Satir.font_name, _1Satir.font_boyut, FontStyle.Underline);
             if (_1Satir.ustu_cizgili == true)

@@ -170,9 +170,7 @@ namespace ZalleTra.Tasarimlar
         public void RafEtiketTasirmlariYukle()
         {
             var SatirSatir1 = _etiket.Where(p => p.satir_bolum == "1.Satır").FirstOrDefault();
-            // Without underline or strikeout the font is Arial, with the size rounded to a whole
-            // number by Convert.ToInt32. Only the styled branches use font_name and the unrounded
-            // size. A size of zero or less makes the Font constructor throw.
+            // A size of zero or less makes the Font constructor throw.
             Font row1Font = new Font(SatirSatir1.font_name, System.Convert.ToInt32(SatirSatir1.font_boyut));
             bool koyu = false;
             if (SatirSatir1.alti_cizgili == true)
@@ -181,8 +179,8 @@ namespace ZalleTra.Tasarimlar
             }
             if (SatirSatir1.ustu_cizgili == true)
             {
-                // This is checked after underline and builds a new font, so when both flags are
-                // set only strikeout appears.
+                // This is checked after underline and keeps its style, so when both flags are
+                // set both appear.
                 row1Font = new Font(SatirSatir1.font_name, SatirSatir1.font_boyut, row1Font.Style | FontStyle.Strikeout);
             }
             // arkasi_koyu gives white text on a black fill, not a bold font.
