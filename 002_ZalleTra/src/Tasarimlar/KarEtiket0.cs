@@ -25,8 +25,6 @@ namespace ZalleTra.Tasarimlar
 
             Font _fnSatir1 = new Font(_1Satir.font_name, Convert.ToInt32(_1Satir.font_boyut));
 
-            Color _clr;
-
             // Strike-through keeps an underline set before it. Either way the designer's Bold is
             // dropped.
             if (_1Satir.alti_cizgili == true)
