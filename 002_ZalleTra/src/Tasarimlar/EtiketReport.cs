@@ -17,19 +17,19 @@ namespace ZalleTra.Tasarimlar
     public class EtiketReport : XtraReport
     {
         private XRLabel[] xrSatirlar;
-        public EtiketReport(EtiketToplam Word)
+        public EtiketReport(EtiketToplam Etiket)
         {
             InitializeComponent();
-            xrBaslik.Text = Word.Baslik;
-            xrFooter.Text = Word.AltBaslik;
-            xrsatir1.Text = Word.UrunAdi;
-            xrlblTarih.Text = Word.EtiketTarih;
-            if (Word.IlacBitimTarih != null)
-                xrIlacBitTarih.Text = Word.IlacBitimTarih.ToString();
+            xrBaslik.Text = Etiket.Baslik;
+            xrFooter.Text = Etiket.AltBaslik;
+            xrsatir1.Text = Etiket.UrunAdi;
+            xrlblTarih.Text = Etiket.EtiketTarih;
+            if (Etiket.IlacBitimTarih != null)
+                xrIlacBitTarih.Text = Etiket.IlacBitimTarih;
 
             // Each line goes into the first slot whose Text is still empty, with the font for its
             // group; lines after the sixth filled slot are not shown.
-            foreach (var line in Word.WordArray)
+            foreach (var line in Etiket.WordArray)
             {
                 var slot = xrSatirlar.FirstOrDefault(x => x.Text.Length == 0);
                 if (slot == null) break;
