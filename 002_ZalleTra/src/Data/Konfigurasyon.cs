@@ -52,7 +52,6 @@ namespace ZalleTra.Data
 
                     IniFile ini = new IniFile(path);
 
-                    var hizliMod = ini.IniReadValue("TERCIH", "HIZLIMOD");
                     // Anything other than "0", including a missing key read as empty, turns the
                     // flag on.
                     _torbetixAyar.HizliMod = ini.IniReadValue("TERCIH", "HIZLIMOD") == "0" ? false : true;
