@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Security.Principal;
 using System.Windows.Forms;
 
 namespace ZalleTra
@@ -17,7 +16,6 @@ namespace ZalleTra
             // throws once a window exists.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            var adminSid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
 
             // An unelevated copy starts an elevated one and exits without showing a window.
             if (!IsRunAsAdmin())
