@@ -168,8 +168,7 @@ namespace ZalleTra
                     {
                         await Task.Delay(1000);
                         Extensions.WriteLog($"----------------------------------------------------");
-                        var jsoneklifbilgi = JsonConvert.SerializeObject(item);
-                        Extensions.WriteLog($"{jsoneklifbilgi}");
+                        Extensions.WriteLog(JsonConvert.SerializeObject(item));
                         Extensions.WriteLog($"----------------------------------------------------");
                         for (int i = 0; i < item.Adet; i++)
                         {
