@@ -493,6 +493,8 @@ namespace ZalleTra
             if (Windows.Count > 0)
             {
                 string html = Windows.LastOrDefault();
+                string[] arr = GetStringInBetween("<TABLE>", "</TABLE>", html, false, false).ToArray();
+                string[] urunler = arr[1].Split(' ');
 
                 webBrowser1.DocumentText = html;
                 waitTillLoad();
